@@ -72,6 +72,13 @@ namespace G_codeTool
 
 
     
+    /// <summary>
+    /// G代码列表的元素
+    /// </summary>
+    public class Gdata
+    {
+    }
+
     public class DataCircleStruct //画圆数据结构
     {
         public double fXPos = 0;
