@@ -252,10 +252,8 @@ namespace G_codeTool
                 recArc.Y = m_pt1.Y + pt3.Y - radius;
                 recArc.Height = 2 * radius;
                 recArc.Width = 2 * radius;
-                // Angles are converted with 3.14 rather than Math.PI. Atan2 of 180 degrees
-                // therefore comes out as about 180.09.
-                ptAngle.X = (float)(Math.Atan2(Convert.ToDouble(-pt3.Y), Convert.ToDouble(-pt3.X)) / 3.14 * 180);
-                ptAngle.Y = (float)(Math.Atan2(Convert.ToDouble((m_pt2.Y - pt3.Y) - m_pt1.Y), Convert.ToDouble((m_pt2.X - pt3.X) - m_pt1.X)) / 3.14 * 180);
+                ptAngle.X = (float)(Math.Atan2(Convert.ToDouble(-pt3.Y), Convert.ToDouble(-pt3.X)) / Math.PI * 180);
+                ptAngle.Y = (float)(Math.Atan2(Convert.ToDouble((m_pt2.Y - pt3.Y) - m_pt1.Y), Convert.ToDouble((m_pt2.X - pt3.X) - m_pt1.X)) / Math.PI * 180);
                 // Atan2 returns values in (-180, 180], so negative angles are shifted into [0,
                 // 360) before the sweep is taken.
                 if (ptAngle.X < 0)
@@ -463,10 +461,9 @@ namespace G_codeTool
                         if (i == lwPolyline.Vertexes.Count - 1)
                         {
                             PolylineModel empFirst = pointsToDraw.FindAll(o => o.handle == lwPolyline.Handle)[0];
-                            // This index uses i - 1, the second-to-last vertex, while index i is
-                            // the one just added. The closing point is added only when the first
-                            // and that vertex differ.
-                            PolylineModel empeLast = pointsToDraw.FindAll(o => o.handle == lwPolyline.Handle)[i - 1];
+                            // Index i is the vertex just added. The closing point is added only
+                            // when the first and that last vertex differ.
+                            PolylineModel empeLast = pointsToDraw.FindAll(o => o.handle == lwPolyline.Handle)[i];
                             if (empFirst.pointF != empeLast.pointF)
                             {
                                 // Repeating the first point closes the outline for DrawLines. The
@@ -807,10 +804,9 @@ namespace G_codeTool
                     var center_Y = Convert.ToSingle(circles[i].Center.Y);
                     var rd = Convert.ToSingle(circles[i].Radius);
 
-                    // DrawEllipse takes the top-left corner of the bounding box, but the scaled
-                    // centre is passed here. Each circle is therefore offset by its radius toward
-                    // +X/+Y in drawing space.
-                    gs.DrawEllipse(pen, (center_X - lengthLeftBottomPoint.X) * m_fradio / fratio, (center_Y - lengthLeftBottomPoint.Y) * m_fradio / fratioM, rd * m_fradio / ratioMaxlength * 2, rd * m_fradio / ratioMaxlength * 2);
+                    // DrawEllipse takes the top-left corner of the bounding box: the scaled centre
+                    // less the scaled radius.
+                    gs.DrawEllipse(pen, (center_X - lengthLeftBottomPoint.X) * m_fradio / fratio - rd * m_fradio / ratioMaxlength, (center_Y - lengthLeftBottomPoint.Y) * m_fradio / fratioM - rd * m_fradio / ratioMaxlength, rd * m_fradio / ratioMaxlength * 2, rd * m_fradio / ratioMaxlength * 2);
                 }
 
                 #endregion

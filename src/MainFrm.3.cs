@@ -392,7 +392,7 @@ namespace G_codeTool
                 row.Cells[6].Value = input.data4;
                 row.Cells[7].Value = input.data5;
                 row.Cells[8].Value = input.data6;
-                if (input.DflagName == "第一种圆")
+                if (model.type == "第一种圆")
                 {
                     row.Cells[9].Value = "";
                 }
