@@ -33,6 +33,7 @@ namespace G_codeTool
                     cryptoStream.Write(bytes, 0, bytes.Count());
                     cryptoStream.FlushFinalBlock();
                 }
+                DES.Dispose();
                 return memoryStream.ToArray();
             }       
         }

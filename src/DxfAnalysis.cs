@@ -17,7 +17,7 @@ namespace G_codeTool
             foreach (netDxf.Entities.Line line in G_DOc_Dxf.Lines)
             {
                 vector3 = CheckLine(line);
-                if (vector3.X != 0 && vector3.Y != 0)
+                if (vector3.X != 0 || vector3.Y != 0)
                     break;
             }
             return vector3;

@@ -144,13 +144,9 @@ namespace G_codeTool
                 m_pt1.Y = m_pt1.Y * m_fradio;
                 m_pt2.X = m_pt2.X * m_fradio;
                 m_pt2.Y = m_pt2.Y * m_fradio;
-                m_pt1.X = m_pt1.X * m11 + m_pt1.Y * m12 + m13;
-                // m_pt1.X has already been replaced with its transformed value on the line above,
-                // so the Y row of the affine transform reads the new X rather than the original
-                // one.
-                m_pt1.Y = m_pt1.X * m21 + m_pt1.Y * m22 + m23;
-                m_pt2.X = m_pt2.X * m11 + m_pt2.Y * m12 + m13;
-                m_pt2.Y = m_pt2.X * m21 + m_pt2.Y * m22 + m23;
+                // Both rows of the affine transform read the untransformed X and Y.
+                m_pt1 = new PointF(m_pt1.X * m11 + m_pt1.Y * m12 + m13, m_pt1.X * m21 + m_pt1.Y * m22 + m23);
+                m_pt2 = new PointF(m_pt2.X * m11 + m_pt2.Y * m12 + m13, m_pt2.X * m21 + m_pt2.Y * m22 + m23);
                 gs.DrawLine(pen, m_pt1, m_pt2);
             }
 
@@ -170,17 +166,16 @@ namespace G_codeTool
                     {
                         PointF pt = new PointF();
                         pt.X = pointFs[j].pointF.X * m_fradio;
-                        // pt.Y is still zero at this point, so the m12 term adds nothing and X is
-                        // computed from the scaled X alone. Y is then computed from the already
-                        // transformed X.
-                        pt.X = pt.X * m11 + pt.Y * m12 + m13;
                         pt.Y = pointFs[j].pointF.Y * m_fradio;
-                        pt.Y = pt.X * m21 + pt.Y * m22 + m23;
+                        pt = new PointF(pt.X * m11 + pt.Y * m12 + m13, pt.X * m21 + pt.Y * m22 + m23);
                         list.Add(pt);
                     }
                     // DrawLines needs at least two points, so a polyline with a single stored
-                    // vertex throws here.
-                    gs.DrawLines(pen, list.ToArray());
+                    // vertex is not drawn.
+                    if (list.Count > 1)
+                    {
+                        gs.DrawLines(pen, list.ToArray());
+                    }
                 }
             }
 
@@ -192,8 +187,7 @@ namespace G_codeTool
                 m_pt1.Y = stuCircleArray[i].fYPos;
                 m_pt1.X = m_pt1.X * m_fradio;
                 m_pt1.Y = m_pt1.Y * m_fradio;
-                m_pt1.X = m_pt1.X * m11 + m_pt1.Y * m12 + m13;
-                m_pt1.Y = m_pt1.X * m21 + m_pt1.Y * m22 + m23;
+                m_pt1 = new PointF(m_pt1.X * m11 + m_pt1.Y * m12 + m13, m_pt1.X * m21 + m_pt1.Y * m22 + m23);
                 rec.X = m_pt1.X - radius;
                 rec.Y = m_pt1.Y - radius;
                 rec.Width = 2f * radius;
@@ -211,6 +205,8 @@ namespace G_codeTool
                 Brush brushCirCle = new SolidBrush(Color.Red);
                 string text0 = i.ToString();
                 gs.DrawString(text0, penCircle, brushCirCle, rec);
+                penCircle.Dispose();
+                brushCirCle.Dispose();
                 gs.Restore(state);
             }
 
@@ -240,10 +236,8 @@ namespace G_codeTool
                 m_pt2.Y = m_pt2.Y * m_fradio;
                 pt3.X = pt3.X * m_fradio;
                 pt3.Y = pt3.Y * m_fradio;
-                m_pt1.X = m_pt1.X * m11 + m_pt1.Y * m12 + m13;
-                m_pt1.Y = m_pt1.X * m21 + m_pt1.Y * m22 + m23;
-                m_pt2.X = m_pt2.X * m11 + m_pt2.Y * m12 + m13;
-                m_pt2.Y = m_pt2.X * m21 + m_pt2.Y * m22 + m23;
+                m_pt1 = new PointF(m_pt1.X * m11 + m_pt1.Y * m12 + m13, m_pt1.X * m21 + m_pt1.Y * m22 + m23);
+                m_pt2 = new PointF(m_pt2.X * m11 + m_pt2.Y * m12 + m13, m_pt2.X * m21 + m_pt2.Y * m22 + m23);
 
                 // The radius is the length of the scaled centre offset (I, J). For I = 3 and J = 4
                 // the radius is 5 before scaling.
@@ -280,8 +274,8 @@ namespace G_codeTool
             tm.Transform = martix;
             tm.TranslateTransform(0, -rect.Height);
 
-            // The bitmap img is not disposed after it has been drawn.
             tm.DrawImage(img, 0, 0);
+            img.Dispose();
             martix.Dispose();
             gs.Dispose();
             tm.Dispose();
@@ -394,7 +388,7 @@ namespace G_codeTool
         public void GetLineCouple(StreamReader theReader, out string line1, out string line2)
         {
             CultureInfo cur = Thread.CurrentThread.CurrentCulture;
-            string dec_speparator = cur.NumberFormat.CurrencyDecimalSeparator;
+            string dec_speparator = cur.NumberFormat.NumberDecimalSeparator;
 
             line1 = line2 = "";
             if (theReader == null) return;
@@ -573,7 +567,8 @@ namespace G_codeTool
                         fY1Pos = (float)Convert.ToDouble(value);
                     }
                 }
-                if (code == "0" && value == "VERTEX")
+                // SEQEND closes the vertex list, so it also emits the last segment.
+                if (code == "0" && (value == "VERTEX" || value == "SEQEND"))
                 {
                     if (iNum > 1)
                     {
@@ -589,7 +584,7 @@ namespace G_codeTool
                     }
                     iNum++;
                 }
-            } while (value != "ENDSEC");
+            } while (value != "SEQEND");
         }
         /// <summary>
         /// Reads a CIRCLE until code 40 (radius). Codes 10, 20 and 30 must come before it in the
@@ -857,13 +852,15 @@ namespace G_codeTool
                     }
                 }
                 #endregion
-
+                martix.Dispose();
+                pen.Dispose();
+                gs.Dispose();
             }
             catch (Exception ex)
             {
                 errorMsg = ex.Message;
+                return false;
             }
-            // The pen and Graphics created above are not disposed.
             return true;
         }
 

@@ -15,7 +15,7 @@ namespace G_codeTool
         {
             if (hexString.Length % 2 != 0)
             {
-                hexString += " ";
+                hexString += "0";
             }
             byte[] bytes = new byte[hexString.Length / 2];
             for (int i = 0; i < bytes.Length; i++)

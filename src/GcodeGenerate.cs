@@ -255,13 +255,12 @@ namespace G_codeTool
                         var times = 1;
                         // Pass count is the ceiling of times/data5 taken on magnitudes. For
                         // example, times 10 with data5 3 gives a=3, b=1, so 4 passes; times 9 with
-                        // data5 3 gives exactly 3. The % result is truncated to int, so a
-                        // remainder below 1 counts as none. A bad data5 throws FormatException and
-                        // abandons all remaining circles.
+                        // data5 3 gives exactly 3. A fractional remainder also adds a pass. A bad
+                        // data5 throws FormatException and abandons all remaining circles.
                         try
                         {
                             int a = Math.Abs((int)(item.times / double.Parse(item.data5)));
-                            int b = Math.Abs((int)(item.times % double.Parse(item.data5)));
+                            double b = Math.Abs(item.times % double.Parse(item.data5));
                             if (b > 0)
                             {
                                 times = a + 1;
@@ -440,7 +439,7 @@ namespace G_codeTool
                         try
                         {
                             int a = Math.Abs((int)(item.times / double.Parse(item.data5)));
-                            int b = Math.Abs((int)(item.times % double.Parse(item.data5)));
+                            double b = Math.Abs(item.times % double.Parse(item.data5));
                             if (b > 0)
                             {
                                 times = a + 1;
@@ -563,7 +562,7 @@ namespace G_codeTool
                     try
                     {
                         int a = Math.Abs((int)(item.times / item.Zdata));
-                        int b = Math.Abs((int)(item.times % item.Zdata));
+                        double b = Math.Abs(item.times % item.Zdata);
                         if (b > 0)
                         {
                             times = a + 1;
@@ -671,9 +670,9 @@ namespace G_codeTool
 
                                 }
                                 // Stops once the last point written in the ring lies within Idata
-                                // of either axis. For example, with Idata 2, an Xr of 1.5 ends the
-                                // loop after that ring.
-                                if ((Math.Abs(Yr) <= item.Idata) || (Math.Abs(Xr) <= item.Idata))
+                                // of the offset centroid on either axis. For example, with Idata 2
+                                // and no offset, an Xr 1.5 from X2 ends the loop after that ring.
+                                if ((Math.Abs(Yr - Y2 - item.pzData) <= item.Idata) || (Math.Abs(Xr - X2 - item.pzData) <= item.Idata))
                                 {
 
                                     break;
@@ -791,7 +790,7 @@ namespace G_codeTool
                     try
                     {
                         int a = Math.Abs((int)(item.times / item.Zdata));
-                        int b = Math.Abs((int)(item.times % item.Zdata));
+                        double b = Math.Abs(item.times % item.Zdata);
                         if (b > 0)
                         {
                             times = a + 1;
@@ -903,7 +902,7 @@ namespace G_codeTool
                     try
                     {
                         int a = Math.Abs((int)(item.times / item.Zdata));
-                        int b = Math.Abs((int)(item.times % item.Zdata));
+                        double b = Math.Abs(item.times % item.Zdata);
                         if (b > 0)
                         {
                             times = a + 1;
@@ -1067,7 +1066,7 @@ namespace G_codeTool
                     try
                     {
                         int a = Math.Abs((int)(item.times / item.Zdata));
-                        int b = Math.Abs((int)(item.times % item.Zdata));
+                        double b = Math.Abs(item.times % item.Zdata);
                         if (b > 0)
                         {
                             times = a + 1;

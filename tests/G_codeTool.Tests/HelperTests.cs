@@ -61,6 +61,7 @@ namespace G_codeTool.Tests
             string hex = FormatString.Hex_2To16(secret);
             Assert.Equal(secret.Length * 2, hex.Length);
             Assert.Equal(plain, DES.Decrypt(FormatString.Hex_16To2(hex), "abcdefgh"));
+            Assert.Equal(new byte[] { 0xAB, 0xC0 }, FormatString.Hex_16To2("ABC"));
             Assert.Equal(secret, FormatString.FromBase64String(FormatString.ToBase64String(secret)));
             Assert.Empty(FormatString.FromBase64String(""));
             Assert.Equal("", FormatString.ToBase64String(new byte[0]));
