@@ -103,13 +103,13 @@ namespace G_codeTool
                             }
                             break;
                         case "D8":
-                            if (txt.Text != "")
+                            if (int.TryParse(txt.Text, out int times))
                             {
-                                b.times = int.Parse(txt.Text);
+                                b.times = times;
                             }
                             break;
                         case "D9":
-                            if (txt.Text != "")
+                            if (txt.Text != "" && txt.Text != "-")
                             {
                                 b.Idata = double.Parse(txt.Text);
                             }
@@ -200,13 +200,13 @@ namespace G_codeTool
                             }
                             break;
                         case "D8":
-                            if (txt.Text != "")
+                            if (int.TryParse(txt.Text, out int times))
                             {
-                                b.times = int.Parse(txt.Text);
+                                b.times = times;
                             }
                             break;
                         case "D9":
-                            if (txt.Text != "")
+                            if (txt.Text != "" && txt.Text != "-")
                             {
                                 b.Idata = double.Parse(txt.Text);
                             }
@@ -365,6 +365,12 @@ namespace G_codeTool
             {
                 // 获取选定行的索引
                 int selectedIndex = dgv.SelectedRows[0].Index;
+                // A row moves only within its own block of models; the first row of a block counts
+                // as the top.
+                if (selectedIndex > 0 && !IsSameBlock(dgv.Rows[selectedIndex], dgv.Rows[selectedIndex - 1]))
+                {
+                    selectedIndex = 0;
+                }
 
                 // 检查选定行是否不是第一行
                 if (selectedIndex > 0)
@@ -419,6 +425,10 @@ namespace G_codeTool
             {
                 // 获取选定行的索引
                 int selectedIndex = dgv.SelectedRows[0].Index;
+                if (selectedIndex < dgv.Rows.Count - 1 && !IsSameBlock(dgv.Rows[selectedIndex], dgv.Rows[selectedIndex + 1]))
+                {
+                    selectedIndex = dgv.Rows.Count - 1;
+                }
 
                 // 检查选定行是否不是最后一行
                 if (selectedIndex < dgv.Rows.Count - 1)
@@ -456,6 +466,15 @@ namespace G_codeTool
                     MessageBox.Show("到底了，无法下移！");
                 }
             }
+        }
+
+        /// <summary>
+        /// Two rows can swap when they are of one type and, for "第一种圆", whose operations live
+        /// inside one diameter's model, also of one diameter.
+        /// </summary>
+        private bool IsSameBlock(DataGridViewRow row, DataGridViewRow other)
+        {
+            return Equals(row.Cells[1].Value, other.Cells[1].Value) && (!Equals(row.Cells[1].Value, "第一种圆") || Equals(row.Cells[2].Value, other.Cells[2].Value));
         }
 
         private void btnExportToCSV_Click(object sender, EventArgs e)
@@ -824,13 +843,13 @@ namespace G_codeTool
                             }
                             break;
                         case "D8":
-                            if (txt.Text != "")
+                            if (int.TryParse(txt.Text, out int times))
                             {
-                                b.times = int.Parse(txt.Text);
+                                b.times = times;
                             }
                             break;
                         case "D9":
-                            if (txt.Text != "")
+                            if (txt.Text != "" && txt.Text != "-")
                             {
                                 b.Idata = double.Parse(txt.Text);
                             }
@@ -1003,10 +1022,10 @@ namespace G_codeTool
                         try
                         {
                             // Number of passes = ceil(times / data5). For example, times 10 and
-                            // data5 3 give quotient 3 and remainder 1, so 4 passes. Both are cut
-                            // to int, so fractional steps are truncated first.
+                            // data5 3 give quotient 3 and remainder 1, so 4 passes. The remainder
+                            // stays fractional, so times 1 and data5 0.3 give 4 passes.
                             int quotient = Math.Abs((int)((double)item2.times / double.Parse(item2.data5)));
-                            int remainder = Math.Abs((int)((double)item2.times % double.Parse(item2.data5)));
+                            double remainder = Math.Abs((double)item2.times % double.Parse(item2.data5));
                             if (remainder > 0)
                             {
                                 findTimes = quotient + 1;
@@ -1030,8 +1049,8 @@ namespace G_codeTool
                             diameter1 = data.diameter + item2.Idata;
                             thirdRows = thirdRows + selectedCode[9].Split(' ')[0] + " " + selectedCode[9].Split(' ')[1] + " " + selectedCode[9].Split(' ')[2] + xPos2.ToString() + " " + selectedCode[9].Split(' ')[3] + data.fYPos.ToString() + "\r\n";
                             NNNumber++;
-                            // This line writes the method's diameter argument, not diameter1.
-                            thirdRows = thirdRows + selectedCode[10].Split(' ')[0] + " " + selectedCode[10].Split(' ')[1] + " " + selectedCode[10].Split(' ')[2] + "-" + item2.data5 + " " + selectedCode[10].Split(' ')[3] + diameter + "\r\n";
+                            // This line writes the model's own diameter, not diameter1.
+                            thirdRows = thirdRows + selectedCode[10].Split(' ')[0] + " " + selectedCode[10].Split(' ')[1] + " " + selectedCode[10].Split(' ')[2] + "-" + item2.data5 + " " + selectedCode[10].Split(' ')[3] + item1.diameter + "\r\n";
                             NNNumber++;
                             thirdRows = thirdRows + selectedCode[11].Split(' ')[0] + " " + selectedCode[11].Split(' ')[1] + " " + selectedCode[11].Split(' ')[2] + "-" + diameter1.ToString() + " " + selectedCode[11].Split(' ')[3] + item2.data6 + "\r\n";
                             NNNumber++;

@@ -81,7 +81,7 @@ namespace G_codeTool
                             // 3. If data5 is not a number, the loop over circles ends here, and
                             // circles already written stay in r0Str.
                             var mode = Math.Abs((int)(input.times / double.Parse(input.data5)));
-                            var remainder = Math.Abs((int)(input.times % double.Parse(input.data5)));
+                            var remainder = Math.Abs(input.times % double.Parse(input.data5));
                             num = remainder > 0 ? mode + 1 : mode;
                         }
                         catch (Exception)

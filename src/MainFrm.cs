@@ -220,9 +220,9 @@ namespace G_codeTool
             {
                 dxfFileName = op.FileName;
                 Vector3 direction = DxfAnalysis.FindZeroPoint(dxfFileName);
-                // The origin is rejected if either coordinate is exactly zero, so an origin lying
-                // on an axis line is treated the same as one that was not found.
-                if (direction.X == 0 || direction.Y == 0)
+                // FindZeroPoint gives (0,0) when no marker line was found; a marker on one axis
+                // still has its other coordinate.
+                if (direction.X == 0 && direction.Y == 0)
                 {
                     MessageBox.Show("图纸中未找到原点，请检查！");
                     return;
@@ -486,15 +486,15 @@ namespace G_codeTool
                         }
                         break;
                     case "D8":
-                        // The repeat count is parsed as an integer, so a decimal value here cannot
-                        // be used.
-                        if (textBox.Text != "")
+                        // The repeat count is an integer; a decimal or other partial text leaves
+                        // the previous count in place.
+                        if (int.TryParse(textBox.Text, out int times))
                         {
-                            inputData.times = int.Parse(textBox.Text);
+                            inputData.times = times;
                         }
                         break;
                     case "D9":
-                        if (textBox.Text != "")
+                        if (textBox.Text != "" && textBox.Text != "-")
                         {
                             inputData.Idata = double.Parse(textBox.Text);
                         }
@@ -563,12 +563,13 @@ namespace G_codeTool
                 if (tabControl1.SelectedIndex == 0)
                 {
                     // In style 1, clicking a diameter that already has a model removes that model
-                    // instead of building a new one.
+                    // instead of building a new one. Either way the clicked diameter becomes the
+                    // current one, so later edits never reach another diameter's model.
+                    currentDiameter = checkBox.Tag.ToString();
                     if (listModels.FindIndex(o => o.diameter == checkBox.Tag.ToString()) < 0)
                     {
                         CodeModel codeModel = new CodeModel();
                         codeModel.diameter = checkBox.Tag.ToString();
-                        currentDiameter = checkBox.Tag.ToString();
                         foreach (Control control in groupBox1.Controls)
                         {
                             if (control is Panel)
@@ -769,9 +770,9 @@ namespace G_codeTool
                         }
                         break;
                     case "D8":
-                        if (textBox.Text != "")
+                        if (int.TryParse(textBox.Text, out int times))
                         {
-                            inputData.times = int.Parse(textBox.Text);
+                            inputData.times = times;
                         }
                         break;
                     case "D9":

@@ -20,6 +20,12 @@ namespace G_codeTool.Tests
                 Assert.Equal(4, helper.stuCircleArray.Count);
                 Assert.Equal(2, helper.stuArcArray.Count);
                 Assert.Single(helper.stuLineArray);
+
+                Import(Dxf.Plate("0\nPOLYLINE\n5\nC1\n66\n1\n10\n0\n20\n0\n30\n0\n0\nVERTEX\n10\n100\n20\n20\n30\n0\n"
+                    + "0\nVERTEX\n10\n140\n20\n20\n30\n0\n0\nVERTEX\n10\n140\n20\n60\n30\n0\n0\nSEQEND\n"));
+                Assert.Equal(2, helper.stuArcArray.Count);
+                DxfHelper.DataPolyLineStruct last = helper.stuPolyLineArray.Last();
+                Assert.Equal(new[] { 140f, 20f, 140f, 60f }, new[] { last.fX1Pos, last.fY1Pos, last.fX2Pos, last.fY2Pos });
             });
         }
 
@@ -31,6 +37,18 @@ namespace G_codeTool.Tests
                 Import(Dxf.Circle(50, 40, "6") + Dxf.Line(20, 10, 30, 10));
                 Assert.Equal(new[] { "图纸中未找到原点，请检查！" }, Ui.Messages);
                 Assert.Empty(Get<Panel>("panel7").Controls);
+            });
+        }
+
+        [Fact]
+        public void OriginMarkerOnAnAxisIsFound()
+        {
+            Ui.Run(() =>
+            {
+                Import(Dxf.Line(0, 10, 5, 10) + Dxf.Circle(50, 40, "6") + Dxf.Line(20, 10, 30, 10));
+                Assert.Empty(Ui.Messages);
+                Assert.Equal(new[] { 0.0, 10.0 }, new[] { Get<DxfHelper>("dxfHelper").XDvalue, Get<DxfHelper>("dxfHelper").YDvalue });
+                Assert.Equal(new[] { "φ12mm" }, Get<Panel>("panel7").Controls.OfType<CheckBox>().Select(c => c.Text));
             });
         }
 
@@ -90,6 +108,15 @@ namespace G_codeTool.Tests
                 Tick("φ12mm");
                 Assert.Empty(Get<List<CodeModel>>("listModels"));
                 Assert.Equal(0, Grid.Rows.Count);
+
+                Tick("φ12mm");
+                Tick("φ20mm");
+                Tab(1);
+                Tab(0);
+                Tick("φ12mm");
+                Type("txtD1_d1", "9");
+                Assert.Equal("20", Get<List<CodeModel>>("listModels").Single().diameter);
+                Assert.DoesNotContain("9", Get<List<CodeModel>>("listModels").Single().inputDatas.Select(d => d.data1));
             });
         }
     }
@@ -115,6 +142,10 @@ namespace G_codeTool.Tests
                 Assert.Equal(new[] { "G65 P9002 D12 F", "G65 P9002 D8 F", "G65 P9002 D4 F" }, rings.Distinct());
                 Assert.Contains("G00 G90 X22 Y30", lines);
                 Assert.Equal(4.0, Grid.Rows[0].Cells[9].Value);
+
+                Type("txtSec_Times", "1");
+                Type("txtSec_D5", "0.3");
+                Assert.Equal(8, Lines(GlobalVariable.secGcode).Count(l => l == "G65 P9001 Z-0.3 D12"));
             });
         }
 
@@ -129,7 +160,8 @@ namespace G_codeTool.Tests
                 Type("txtSec_D5", "3");
                 Type("txtSec_Times", "9");
                 string[] lines = Lines(GlobalVariable.secGcode);
-                Assert.Equal(9, lines.Count(l => l.StartsWith("G65 P9001 Z-3")));
+                Assert.Equal(6, lines.Count(l => l == "G65 P9001 Z-3 D12"));
+                Assert.Equal(3, lines.Count(l => l == "G65 P9001 Z-3 D20"));
                 Assert.Equal(3, lines.Count(l => l == "G00 G90 X41 Y60"));
                 Assert.Equal(2, Grid.Rows.Count);
             });
@@ -151,6 +183,9 @@ namespace G_codeTool.Tests
                 Assert.Equal(4, lines.Count(l => l == "G00 G90 X30.5 Y30"));
                 Assert.Equal(4, lines.Count(l => l == "G00 G90 X60.5 Y30"));
                 Assert.Equal(8, lines.Count(l => l == "G02 G91 I-18 F"));
+                Type("txtThird_Times", "10.5");
+                Type("txtThird_Idata", "-");
+                Assert.Equal(lines, Lines(GlobalVariable.thirdGcode));
             });
         }
     }
@@ -172,6 +207,9 @@ namespace G_codeTool.Tests
                 Assert.Equal(2, lines.Count(l => l == "G01 Z2"));
                 int ring = Array.IndexOf(lines, "G01 Z2") + 6;
                 Assert.Equal(new[] { "G01 G90 X85 Y15", "G01 G90 X115 Y15", "G01 G90 X115 Y45", "G01 G90 X85 Y45" }, lines.Skip(ring).Take(4));
+                Assert.Equal(2 * 4 * 5, lines.Count(l => l.StartsWith("G01 G90 X")));
+                Type("txt_DDTimes", "4.");
+                Assert.Equal(lines, Lines(GlobalVariable.PolylineGcode));
             });
         }
 
@@ -233,6 +271,28 @@ namespace G_codeTool.Tests
                 Grid.Rows[1].Selected = true;
                 Get<Button>("btnDownMove").PerformClick();
                 Assert.Equal(new[] { "到顶了，无法上移！", "到底了，无法下移！" }, Ui.Messages);
+
+                Tab(0);
+                Tick("φ12mm");
+                Tick("φ20mm");
+                Tab(1);
+                Tick("φ12mm");
+                Ui.Messages.Clear();
+                foreach (int row in new[] { 5, 10 })
+                {
+                    Grid.ClearSelection();
+                    Grid.Rows[row].Selected = true;
+                    Get<Button>("btnUpMove").PerformClick();
+                }
+                Grid.ClearSelection();
+                Grid.Rows[9].Selected = true;
+                Get<Button>("btnDownMove").PerformClick();
+                Assert.Equal(new[] { "到顶了，无法上移！", "到顶了，无法上移！", "到底了，无法下移！" }, Ui.Messages);
+                Grid.ClearSelection();
+                Grid.Rows[6].Selected = true;
+                Get<Button>("btnUpMove").PerformClick();
+                Assert.Equal(3, Ui.Messages.Count);
+                Assert.Equal(new[] { "打2", "点1" }, Get<List<CodeModel>>("listModels")[1].inputDatas.Take(2).Select(d => d.DflagName));
             });
         }
 
