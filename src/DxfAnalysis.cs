@@ -4,7 +4,7 @@ namespace G_codeTool
 {
     class DxfAnalysis
     {
-        static netDxf.DxfDocument G_DOc_Dxf;
+        static netDxf.DxfDocument dxfDocument;
 
         /// <summary>
         /// 识别零点
@@ -13,8 +13,8 @@ namespace G_codeTool
         public static netDxf.Vector3 FindZeroPoint(string dxfFilePath)
         {
             netDxf.Vector3 vector3 = new netDxf.Vector3();
-            G_DOc_Dxf = netDxf.DxfDocument.Load(dxfFilePath);
-            foreach (netDxf.Entities.Line line in G_DOc_Dxf.Lines)
+            dxfDocument = netDxf.DxfDocument.Load(dxfFilePath);
+            foreach (netDxf.Entities.Line line in dxfDocument.Lines)
             {
                 vector3 = CheckLine(line);
                 if (vector3.X != 0 || vector3.Y != 0)

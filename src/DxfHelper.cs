@@ -94,7 +94,7 @@ namespace G_codeTool
         private double ZMin;
         public double XDvalue;
         public double YDvalue = 0;
-        private static DxfDocument G_DOc_Dxf;
+        private static DxfDocument dxfDocument;
 
         List<PolylineModel> pointsToDraw = new List<PolylineModel>();
 
@@ -131,7 +131,6 @@ namespace G_codeTool
 
             //------------------------------------------
 
-            int i22 = 0;
             PointF m_pt1 = new PointF(), m_pt2 = new PointF();
             //绘制Line对象
             for (int i = 0; i < stuLineArray.Count; i++)
@@ -159,9 +158,8 @@ namespace G_codeTool
                 for (int i = 0; i < polylines.Count; i++)
                 {
                     List<PointF> list = new List<PointF>();
-                    list.Clear();
 
-                    List<PolylineModel> pointFs = pointsToDraw.FindAll(o => o.handle == polylines[i].handle).ToList();
+                    List<PolylineModel> pointFs = pointsToDraw.FindAll(o => o.handle == polylines[i].handle);
                     for (int j = 0; j < pointFs.Count; j++)
                     {
                         PointF pt = new PointF();
@@ -201,34 +199,30 @@ namespace G_codeTool
                 GraphicsState state = gs.Save();
                 gs.TranslateTransform(point.X, point.Y);
                 gs.RotateTransform(180);
-                var penCircle = new Font("Arial", 20);
-                Brush brushCirCle = new SolidBrush(Color.Red);
+                var fontCircle = new Font("Arial", 20);
+                Brush brushCircle = new SolidBrush(Color.Red);
                 string text0 = i.ToString();
-                gs.DrawString(text0, penCircle, brushCirCle, rec);
-                penCircle.Dispose();
-                brushCirCle.Dispose();
+                gs.DrawString(text0, fontCircle, brushCircle, rec);
+                fontCircle.Dispose();
+                brushCircle.Dispose();
                 gs.Restore(state);
             }
 
             //绘制Arc对象
             float fAgArc;
-            for (i22 = 0; i22 < stuArcArray.Count; i22++)
+            for (int i = 0; i < stuArcArray.Count; i++)
             {
                 m_pt1 = new PointF();
                 m_pt2 = new PointF();
-                PointF pt3, pt4;
-                pt3 = new PointF();
-                pt4 = new PointF();
+                PointF pt3 = new PointF();
                 PointF ptAngle = new PointF();
                 RectangleF recArc = new RectangleF();
-                m_pt1.X = stuArcArray[i22].fXPos;
-                m_pt1.Y = stuArcArray[i22].fYPos;
-                m_pt2.X = stuArcArray[i22].fX1Pos;
-                m_pt2.Y = stuArcArray[i22].fY1Pos;
-                pt3.X = stuArcArray[i22].fIPos;
-                pt3.Y = stuArcArray[i22].fJPos;
-                pt4.X = stuArcArray[i22].fptXPos;
-                pt4.Y = stuArcArray[i22].fptYPos;
+                m_pt1.X = stuArcArray[i].fXPos;
+                m_pt1.Y = stuArcArray[i].fYPos;
+                m_pt2.X = stuArcArray[i].fX1Pos;
+                m_pt2.Y = stuArcArray[i].fY1Pos;
+                pt3.X = stuArcArray[i].fIPos;
+                pt3.Y = stuArcArray[i].fJPos;
 
                 m_pt1.X = m_pt1.X * m_fradio;
                 m_pt1.Y = m_pt1.Y * m_fradio;
@@ -246,8 +240,8 @@ namespace G_codeTool
                 recArc.Y = m_pt1.Y + pt3.Y - radius;
                 recArc.Height = 2 * radius;
                 recArc.Width = 2 * radius;
-                ptAngle.X = (float)(Math.Atan2(Convert.ToDouble(-pt3.Y), Convert.ToDouble(-pt3.X)) / Math.PI * 180);
-                ptAngle.Y = (float)(Math.Atan2(Convert.ToDouble((m_pt2.Y - pt3.Y) - m_pt1.Y), Convert.ToDouble((m_pt2.X - pt3.X) - m_pt1.X)) / Math.PI * 180);
+                ptAngle.X = (float)(Math.Atan2(-pt3.Y, -pt3.X) / Math.PI * 180);
+                ptAngle.Y = (float)(Math.Atan2(m_pt2.Y - pt3.Y - m_pt1.Y, m_pt2.X - pt3.X - m_pt1.X) / Math.PI * 180);
                 // Atan2 returns values in (-180, 180], so negative angles are shifted into [0,
                 // 360) before the sweep is taken.
                 if (ptAngle.X < 0)
@@ -270,13 +264,13 @@ namespace G_codeTool
             }
             // The preview is drawn in Y-up coordinates. This flip combined with the translate by
             // -Height maps bitmap row 0 to the bottom of the control.
-            Matrix martix = new Matrix(1, 0, 0, -1, 0, 0);
-            tm.Transform = martix;
+            Matrix matrix = new Matrix(1, 0, 0, -1, 0, 0);
+            tm.Transform = matrix;
             tm.TranslateTransform(0, -rect.Height);
 
             tm.DrawImage(img, 0, 0);
             img.Dispose();
-            martix.Dispose();
+            matrix.Dispose();
             gs.Dispose();
             tm.Dispose();
             brush.Dispose();
@@ -290,10 +284,10 @@ namespace G_codeTool
         /// <param name="dxfFileName"></param>
         public void ArcModule(string dxfFileName)
         {
-            G_DOc_Dxf = DxfDocument.Load(dxfFileName);
+            dxfDocument = DxfDocument.Load(dxfFileName);
             GlobalVariable.arcModels.Clear();
             pointsToDraw.Clear();
-            foreach (Arc ar in G_DOc_Dxf.Arcs)
+            foreach (Arc ar in dxfDocument.Arcs)
             {
                 DataArcStructNew dataArcStructNew = new DataArcStructNew();
                 dataArcStructNew.fXPos = Math.Round(ar.Center.X - XDvalue, 2);
@@ -322,7 +316,7 @@ namespace G_codeTool
         {
             string code = "0";
             string value = "0";
-            float fX1Pos = 0, fY1Pos = 0, fXPos = 0, fYPos = 0, fIPos, fJPos, fRPos = 0, fptXPos = 0, fptYPos = 0, fAngle1Pos = 0, fAngle2Pos = 0;
+            float fX1Pos = 0, fY1Pos = 0, fXPos = 0, fYPos = 0, fIPos, fJPos, fRPos = 0, fAngle1Pos = 0, fAngle2Pos = 0;
             do
             {
                 GetLineCouple(reader, out code, out value);
@@ -388,7 +382,7 @@ namespace G_codeTool
         public void GetLineCouple(StreamReader theReader, out string line1, out string line2)
         {
             CultureInfo cur = Thread.CurrentThread.CurrentCulture;
-            string dec_speparator = cur.NumberFormat.NumberDecimalSeparator;
+            string decSeparator = cur.NumberFormat.NumberDecimalSeparator;
 
             line1 = line2 = "";
             if (theReader == null) return;
@@ -399,14 +393,14 @@ namespace G_codeTool
                 line1 = line1.Trim();
                 // The replacement also runs on code lines and text values. They contain no '.', so
                 // they remain unchanged.
-                line1 = line1.Replace('.', dec_speparator[0]);
+                line1 = line1.Replace('.', decSeparator[0]);
             }
 
             line2 = theReader.ReadLine();
             if (line2 != null)
             {
                 line2 = line2.Trim();
-                line2 = line2.Replace('.', dec_speparator[0]);
+                line2 = line2.Replace('.', decSeparator[0]);
             }
         }
 
@@ -417,10 +411,10 @@ namespace G_codeTool
         public void PolylineModule(string dxfFileName)
         {
             int iNum = 0;
-            G_DOc_Dxf = DxfDocument.Load(dxfFileName);
+            dxfDocument = DxfDocument.Load(dxfFileName);
             GlobalVariable.stuPolyLineArray.Clear();
             pointsToDraw.Clear();
-            foreach (LwPolyline lwPolyline in G_DOc_Dxf.LwPolylines)
+            foreach (LwPolyline lwPolyline in dxfDocument.LwPolylines)
             {
                 for (var i = 0; i < lwPolyline.Vertexes.Count; i++)
                 {
@@ -454,16 +448,16 @@ namespace G_codeTool
                     {
                         if (i == lwPolyline.Vertexes.Count - 1)
                         {
-                            PolylineModel empFirst = pointsToDraw.FindAll(o => o.handle == lwPolyline.Handle)[0];
+                            PolylineModel firstPoint = pointsToDraw.FindAll(o => o.handle == lwPolyline.Handle)[0];
                             // Index i is the vertex just added. The closing point is added only
                             // when the first and that last vertex differ.
-                            PolylineModel empeLast = pointsToDraw.FindAll(o => o.handle == lwPolyline.Handle)[i];
-                            if (empFirst.pointF != empeLast.pointF)
+                            PolylineModel lastPoint = pointsToDraw.FindAll(o => o.handle == lwPolyline.Handle)[i];
+                            if (firstPoint.pointF != lastPoint.pointF)
                             {
                                 // Repeating the first point closes the outline for DrawLines. The
                                 // closing entry reuses the iNum of the next vertex and does not
                                 // advance it.
-                                pointsToDraw.Add(empFirst);
+                                pointsToDraw.Add(firstPoint);
                                 PolylineModel model1 = new PolylineModel();
                                 model1.handle = lwPolyline.Handle;
                                 model1.pointF = new PointF((float)(lwPolyline.Vertexes[0].Position.X - XDvalue), (float)(lwPolyline.Vertexes[0].Position.Y - YDvalue));
@@ -471,8 +465,8 @@ namespace G_codeTool
 
                                 //最后一个点连到第一个点
                                 DataPolyLineStruct dLastPosition = new DataPolyLineStruct();
-                                dLastPosition.fX1Pos = (float)(empFirst.pointF.X - XDvalue);
-                                dLastPosition.fY1Pos = (float)(empFirst.pointF.Y - YDvalue);
+                                dLastPosition.fX1Pos = (float)(firstPoint.pointF.X - XDvalue);
+                                dLastPosition.fY1Pos = (float)(firstPoint.pointF.Y - YDvalue);
                                 dLastPosition.iNum = iNum;
                                 stuPolyLineArray.Add(dLastPosition);
                                 GlobalVariable.stuPolyLineArray.Add(dLastPosition);
@@ -484,7 +478,7 @@ namespace G_codeTool
 
             // Heavy POLYLINE entities are never closed back to their first vertex, whatever their
             // closed flag says.
-            foreach (Polyline polyline in G_DOc_Dxf.Polylines)
+            foreach (Polyline polyline in dxfDocument.Polylines)
             {
                 foreach (PolylineVertex item in polyline.Vertexes)
                 {
@@ -514,8 +508,8 @@ namespace G_codeTool
         public void LineModule(string dxfFileName)
         {
             stuLineArray.Clear();
-            G_DOc_Dxf = DxfDocument.Load(dxfFileName);
-            foreach (Line line in G_DOc_Dxf.Lines)
+            dxfDocument = DxfDocument.Load(dxfFileName);
+            foreach (Line line in dxfDocument.Lines)
             {
                 DataLineStruct ex = new DataLineStruct();
                 ex.fX1Pos = (float)line.StartPoint.X;
@@ -633,40 +627,40 @@ namespace G_codeTool
         /// </summary>
         /// <param name="pictureBox"></param>
         /// <param name="m_fradio"></param>
-        public bool DrawMapInPictureBox(PictureBox pictureBox, DxfDocument G_DOc_Dxf, float m_fradio, out string errorMsg)
+        public bool DrawMapInPictureBox(PictureBox pictureBox, DxfDocument dxfDocument, float m_fradio, out string errorMsg)
         {
             errorMsg = "";
             try
             {
-                PointF lengthLeftBottomPoint, lengtRighteTopPoint;
+                PointF lengthLeftBottomPoint, lengthRightTopPoint;
 
                 //得到左下角坐标
-                if (G_DOc_Dxf.Circles.Any())
+                if (dxfDocument.Circles.Any())
                 {
-                    var circle = G_DOc_Dxf.Circles.First();
+                    var circle = dxfDocument.Circles.First();
                     lengthLeftBottomPoint = new PointF(Convert.ToSingle(circle.Center.X), Convert.ToSingle(circle.Center.Y));
-                    lengtRighteTopPoint = new PointF(Convert.ToSingle(circle.Center.X), Convert.ToSingle(circle.Center.Y));
+                    lengthRightTopPoint = new PointF(Convert.ToSingle(circle.Center.X), Convert.ToSingle(circle.Center.Y));
                 }
-                else if (G_DOc_Dxf.Lines.Any())
+                else if (dxfDocument.Lines.Any())
                 {
-                    var line = G_DOc_Dxf.Lines.First();
+                    var line = dxfDocument.Lines.First();
                     lengthLeftBottomPoint = new PointF(Convert.ToSingle(line.StartPoint.X), Convert.ToSingle(line.StartPoint.Y));
-                    lengtRighteTopPoint = new PointF(Convert.ToSingle(line.StartPoint.X), Convert.ToSingle(line.StartPoint.Y));
+                    lengthRightTopPoint = new PointF(Convert.ToSingle(line.StartPoint.X), Convert.ToSingle(line.StartPoint.Y));
                 }
-                else if (G_DOc_Dxf.Splines.Any())
+                else if (dxfDocument.Splines.Any())
                 {
-                    var spline = G_DOc_Dxf.Splines.First();
+                    var spline = dxfDocument.Splines.First();
                     lengthLeftBottomPoint = new PointF(Convert.ToSingle(spline.ControlPoints[0].Position.X), Convert.ToSingle(spline.ControlPoints[0].Position.Y));
-                    lengtRighteTopPoint = new PointF(Convert.ToSingle(spline.ControlPoints[0].Position.X), Convert.ToSingle(spline.ControlPoints[0].Position.Y));
+                    lengthRightTopPoint = new PointF(Convert.ToSingle(spline.ControlPoints[0].Position.X), Convert.ToSingle(spline.ControlPoints[0].Position.Y));
                 }
                 else
                 {
                     lengthLeftBottomPoint = new PointF(0, 0);
-                    lengtRighteTopPoint = new PointF(0, 0);
+                    lengthRightTopPoint = new PointF(0, 0);
                 }
 
 
-                foreach (var circle in G_DOc_Dxf.Circles)
+                foreach (var circle in dxfDocument.Circles)
                 {
                     //遍历circle中找出图像的最大X最小坐标，遍历circle中找出图像的最大X最小Y坐标
                     if (Convert.ToSingle(circle.Center.X - circle.Radius) < lengthLeftBottomPoint.X)
@@ -678,19 +672,19 @@ namespace G_codeTool
                         lengthLeftBottomPoint.Y = Convert.ToSingle(circle.Center.Y - circle.Radius);
                     }
 
-                    if (Convert.ToSingle(circle.Center.X + circle.Radius) > lengtRighteTopPoint.X)
+                    if (Convert.ToSingle(circle.Center.X + circle.Radius) > lengthRightTopPoint.X)
                     {
-                        lengtRighteTopPoint.X = Convert.ToSingle(circle.Center.X + circle.Radius);
+                        lengthRightTopPoint.X = Convert.ToSingle(circle.Center.X + circle.Radius);
                     }
-                    if (Convert.ToSingle(circle.Center.Y + circle.Radius) > lengtRighteTopPoint.Y)
+                    if (Convert.ToSingle(circle.Center.Y + circle.Radius) > lengthRightTopPoint.Y)
                     {
-                        lengtRighteTopPoint.Y = Convert.ToSingle(circle.Center.Y + circle.Radius);
+                        lengthRightTopPoint.Y = Convert.ToSingle(circle.Center.Y + circle.Radius);
                     }
                 }
 
                 // Only the endpoints are checked, which is enough because a line never extends
                 // beyond its endpoints.
-                foreach (var line in G_DOc_Dxf.Lines)
+                foreach (var line in dxfDocument.Lines)
                 {
                     //根据line的坐标范围判断最大X最小坐标
                     if (Convert.ToSingle(line.StartPoint.X) < lengthLeftBottomPoint.X)
@@ -702,13 +696,13 @@ namespace G_codeTool
                         lengthLeftBottomPoint.Y = Convert.ToSingle(line.StartPoint.Y);
                     }
 
-                    if (Convert.ToSingle(line.StartPoint.X) > lengtRighteTopPoint.X)
+                    if (Convert.ToSingle(line.StartPoint.X) > lengthRightTopPoint.X)
                     {
-                        lengtRighteTopPoint.X = Convert.ToSingle(line.StartPoint.X);
+                        lengthRightTopPoint.X = Convert.ToSingle(line.StartPoint.X);
                     }
-                    if (Convert.ToSingle(line.StartPoint.Y) > lengtRighteTopPoint.Y)
+                    if (Convert.ToSingle(line.StartPoint.Y) > lengthRightTopPoint.Y)
                     {
-                        lengtRighteTopPoint.Y = Convert.ToSingle(line.StartPoint.Y);
+                        lengthRightTopPoint.Y = Convert.ToSingle(line.StartPoint.Y);
                     }
 
                     if (Convert.ToSingle(line.EndPoint.X) < lengthLeftBottomPoint.X)
@@ -720,17 +714,17 @@ namespace G_codeTool
                         lengthLeftBottomPoint.Y = Convert.ToSingle(line.EndPoint.Y);
                     }
 
-                    if (Convert.ToSingle(line.EndPoint.X) > lengtRighteTopPoint.X)
+                    if (Convert.ToSingle(line.EndPoint.X) > lengthRightTopPoint.X)
                     {
-                        lengtRighteTopPoint.X = Convert.ToSingle(line.EndPoint.X);
+                        lengthRightTopPoint.X = Convert.ToSingle(line.EndPoint.X);
                     }
-                    if (Convert.ToSingle(line.EndPoint.Y) > lengtRighteTopPoint.Y)
+                    if (Convert.ToSingle(line.EndPoint.Y) > lengthRightTopPoint.Y)
                     {
-                        lengtRighteTopPoint.Y = Convert.ToSingle(line.EndPoint.Y);
+                        lengthRightTopPoint.Y = Convert.ToSingle(line.EndPoint.Y);
                     }
                 }
 
-                foreach (var spline in G_DOc_Dxf.Splines)
+                foreach (var spline in dxfDocument.Splines)
                 {
                     // Control points are used as the extent. A spline curve stays within its
                     // control polygon, so the box encloses it.
@@ -746,22 +740,19 @@ namespace G_codeTool
                             lengthLeftBottomPoint.Y = Convert.ToSingle(spline.ControlPoints[i].Position.Y);
                         }
 
-                        if (Convert.ToSingle(spline.ControlPoints[i].Position.X) > lengtRighteTopPoint.X)
+                        if (Convert.ToSingle(spline.ControlPoints[i].Position.X) > lengthRightTopPoint.X)
                         {
-                            lengtRighteTopPoint.X = Convert.ToSingle(spline.ControlPoints[i].Position.X);
+                            lengthRightTopPoint.X = Convert.ToSingle(spline.ControlPoints[i].Position.X);
                         }
-                        if (Convert.ToSingle(spline.ControlPoints[i].Position.Y) > lengtRighteTopPoint.Y)
+                        if (Convert.ToSingle(spline.ControlPoints[i].Position.Y) > lengthRightTopPoint.Y)
                         {
-                            lengtRighteTopPoint.Y = Convert.ToSingle(spline.ControlPoints[i].Position.Y);
+                            lengthRightTopPoint.Y = Convert.ToSingle(spline.ControlPoints[i].Position.Y);
                         }
                     }
                 }
                 //dxf图像实际尺寸长宽和显示界面长宽的比列，通过反射的效果大致填充画板
-                float fratio = (lengtRighteTopPoint.X - lengthLeftBottomPoint.X) / pictureBox.Width;
-                float fratioM = (lengtRighteTopPoint.Y - lengthLeftBottomPoint.Y) / pictureBox.Height;
-
-                var ratioX = (lengtRighteTopPoint.X - lengthLeftBottomPoint.X) / pictureBox.Width;
-                var ratioY = (lengtRighteTopPoint.Y - lengthLeftBottomPoint.Y) / pictureBox.Height;
+                var ratioX = (lengthRightTopPoint.X - lengthLeftBottomPoint.X) / pictureBox.Width;
+                var ratioY = (lengthRightTopPoint.Y - lengthLeftBottomPoint.Y) / pictureBox.Height;
 
                 //半径的比列比较
                 var ratioMaxlength = ratioX * ratioX + ratioY * ratioY;
@@ -770,9 +761,8 @@ namespace G_codeTool
 
                 #region 绘圆
 
-                int ncircle = G_DOc_Dxf.Circles.Count();
                 var circles = new List<Circle>();
-                foreach (var circle in G_DOc_Dxf.Circles)
+                foreach (var circle in dxfDocument.Circles)
                 {
                     circles.Add(circle);
                 }
@@ -787,8 +777,8 @@ namespace G_codeTool
 
                 // Flips the Y axis so that the DXF Y-up coordinates draw the right way round, with
                 // the origin at the bottom-left of the control.
-                Matrix martix = new Matrix(1, 0, 0, -1, 0, 0);
-                gs.Transform = martix;
+                Matrix matrix = new Matrix(1, 0, 0, -1, 0, 0);
+                gs.Transform = matrix;
                 gs.TranslateTransform(0, -pictureBox.Height);
 
                 //遍历实体画圆
@@ -801,15 +791,14 @@ namespace G_codeTool
 
                     // DrawEllipse takes the top-left corner of the bounding box: the scaled centre
                     // less the scaled radius.
-                    gs.DrawEllipse(pen, (center_X - lengthLeftBottomPoint.X) * m_fradio / fratio - rd * m_fradio / ratioMaxlength, (center_Y - lengthLeftBottomPoint.Y) * m_fradio / fratioM - rd * m_fradio / ratioMaxlength, rd * m_fradio / ratioMaxlength * 2, rd * m_fradio / ratioMaxlength * 2);
+                    gs.DrawEllipse(pen, (center_X - lengthLeftBottomPoint.X) * m_fradio / ratioX - rd * m_fradio / ratioMaxlength, (center_Y - lengthLeftBottomPoint.Y) * m_fradio / ratioY - rd * m_fradio / ratioMaxlength, rd * m_fradio / ratioMaxlength * 2, rd * m_fradio / ratioMaxlength * 2);
                 }
 
                 #endregion
                 #region  画线
 
-                var nline = G_DOc_Dxf.Lines.Count();
                 var lines = new List<Line>();
-                foreach (var line in G_DOc_Dxf.Lines)
+                foreach (var line in dxfDocument.Lines)
                 {
                     lines.Add(line);
                 }
@@ -823,14 +812,13 @@ namespace G_codeTool
                     float line_x1 = Convert.ToSingle(lines[i].EndPoint.X) - lengthLeftBottomPoint.X;
                     float line_y1 = Convert.ToSingle(lines[i].EndPoint.Y) - lengthLeftBottomPoint.Y;
 
-                    gs.DrawLine(pen, line_x0 * m_fradio / fratio, line_y0 * m_fradio / fratioM, line_x1 * m_fradio / fratio, line_y1 * m_fradio / fratioM);
+                    gs.DrawLine(pen, line_x0 * m_fradio / ratioX, line_y0 * m_fradio / ratioY, line_x1 * m_fradio / ratioX, line_y1 * m_fradio / ratioY);
                 }
                 #endregion
 
                 #region  画spline
-                var nspline = G_DOc_Dxf.Splines.Count();
                 var splines = new List<Spline>();
-                foreach (var spline in G_DOc_Dxf.Splines)
+                foreach (var spline in dxfDocument.Splines)
                 {
                     splines.Add(spline);
                 }
@@ -847,12 +835,12 @@ namespace G_codeTool
                         {
                             var endPoint = new PointF(Convert.ToSingle(spline.ControlPoints[j + 1].Position.X) - lengthLeftBottomPoint.X,
                                 Convert.ToSingle(spline.ControlPoints[j + 1].Position.Y) - lengthLeftBottomPoint.Y);
-                            gs.DrawLine(pen, startPoint.X * m_fradio / fratio, startPoint.Y * m_fradio / fratioM, endPoint.X * m_fradio / fratio, endPoint.Y * m_fradio / fratioM);
+                            gs.DrawLine(pen, startPoint.X * m_fradio / ratioX, startPoint.Y * m_fradio / ratioY, endPoint.X * m_fradio / ratioX, endPoint.Y * m_fradio / ratioY);
                         }
                     }
                 }
                 #endregion
-                martix.Dispose();
+                matrix.Dispose();
                 pen.Dispose();
                 gs.Dispose();
             }
