@@ -16,36 +16,36 @@ namespace G_codeTool
         private string filePath_3 = "FirstGcode_3.CODE";
         private string filePath_4 = "FirstGcode_4.CODE";
         private string filePath_5 = "FirstGcode_5.CODE";
-        private string[] firstCOde1, firstCOde2, firstCOde3, firstCOde4;
-        private string[] firstCOde5 = new string[10];
+        private string[] firstCode1, firstCode2, firstCode3, firstCode4;
+        private string[] firstCode5 = new string[10];
 
         private List<CodeModel> listModels = new List<CodeModel>();
 
 
         //第二个坡口
         private string secFilePath = "SecGcode.CODE";
-        private string[] secCOde = new string[10];
+        private string[] secCode = new string[10];
 
         private List<CodeModel> secListModels = new List<CodeModel>();
 
 
         //第三个坡口
         private string thirdFilePath = "ThirdGcode.CODE";
-        private string[] thirdCOde = new string[10];
+        private string[] thirdCode = new string[10];
 
         private List<CodeModel> thirdListModels = new List<CodeModel>();
 
         //多段线
         private string PolylineGcodePath = "PolylineGcode.CODE";
         private string PolylineGcodePath2 = "PolylineGcode_2.CODE";
-        private string[] polylineCOde = new string[10];
-        private string[] polylineCOde2 = new string[11];
+        private string[] polylineCode = new string[10];
+        private string[] polylineCode2 = new string[11];
         public List<CodeModel> polylineModels = new List<CodeModel>();
         public List<CodeModel> polylineModels2 = new List<CodeModel>();
 
         //特殊图形
         private string SpecialPicPath = "SpecialPic.CODE";
-        private string[] specialPicCOde = new string[10];
+        private string[] specialPicCode = new string[10];
         public List<CodeModel> specialPicsModel = new List<CodeModel>();
 
         //dxf解析
@@ -57,19 +57,19 @@ namespace G_codeTool
             // The templates are read from relative paths, so they resolve against the process
             // working directory. A missing file makes the constructor throw and no generator can
             // be created.
-            firstCOde1 = File.ReadAllLines(filePath_1);
-            firstCOde2 = File.ReadAllLines(filePath_2);
-            firstCOde3 = File.ReadAllLines(filePath_3);
-            firstCOde4 = File.ReadAllLines(filePath_4);
+            firstCode1 = File.ReadAllLines(filePath_1);
+            firstCode2 = File.ReadAllLines(filePath_2);
+            firstCode3 = File.ReadAllLines(filePath_3);
+            firstCode4 = File.ReadAllLines(filePath_4);
             // ReadAllLines replaces the preset arrays, so their declared sizes have no effect. The
             // real line count is whatever the file holds.
-            firstCOde5 = File.ReadAllLines(filePath_5);
+            firstCode5 = File.ReadAllLines(filePath_5);
 
-            secCOde = File.ReadAllLines(secFilePath);
-            thirdCOde = File.ReadAllLines(thirdFilePath);
-            polylineCOde = File.ReadAllLines(PolylineGcodePath);
-            polylineCOde2 = File.ReadAllLines(PolylineGcodePath2);
-            specialPicCOde = File.ReadAllLines(SpecialPicPath);
+            secCode = File.ReadAllLines(secFilePath);
+            thirdCode = File.ReadAllLines(thirdFilePath);
+            polylineCode = File.ReadAllLines(PolylineGcodePath);
+            polylineCode2 = File.ReadAllLines(PolylineGcodePath2);
+            specialPicCode = File.ReadAllLines(SpecialPicPath);
         }
 
         /// <summary>
@@ -106,19 +106,19 @@ namespace G_codeTool
                     switch (item.Dflag)
                     {
                         case "1":
-                            firstCodeTmp = firstCOde1;
+                            firstCodeTmp = firstCode1;
                             break;
                         case "2":
-                            firstCodeTmp = firstCOde2;
+                            firstCodeTmp = firstCode2;
                             break;
                         case "3":
-                            firstCodeTmp = firstCOde3;
+                            firstCodeTmp = firstCode3;
                             break;
                         case "4":
-                            firstCodeTmp = firstCOde4;
+                            firstCodeTmp = firstCode4;
                             break;
                         case "5":
-                            firstCodeTmp = firstCOde5;
+                            firstCodeTmp = firstCode5;
                             break;
                     }
                     // One N number is used for the block header, and then Ncode is advanced once
@@ -129,10 +129,9 @@ namespace G_codeTool
                     GcodeText += "N" + Ncode.ToString("D2") + "\r\n";
                     Ncode += 1;
 
-                    string code1_1;
                     // Template line 0 needs three tokens, and data1 is glued straight onto the
                     // second token with no space, for example "S" + "800" gives "S800".
-                    code1_1 = code1_1 = firstCodeTmp[0].Split(' ')[0] + " " + firstCodeTmp[0].Split(' ')[1] + item.data1 + " " + firstCodeTmp[0].Split(' ')[2] + "\r\n";
+                    string code1_1 = firstCodeTmp[0].Split(' ')[0] + " " + firstCodeTmp[0].Split(' ')[1] + item.data1 + " " + firstCodeTmp[0].Split(' ')[2] + "\r\n";
                     Ncode += 1;
 
                     string code1_2 = firstCodeTmp[1].Split(' ')[0] + " " + firstCodeTmp[1].Split(' ')[1] + " " + firstCodeTmp[1].Split(' ')[2] + item.data2 + "\r\n";
@@ -156,7 +155,7 @@ namespace G_codeTool
 
                     // Template line 7 needs five tokens. data4, data5 and data6 are each glued
                     // onto their token, and the diameter is appended as a G-code comment.
-                    string code1_8 = $"{firstCodeTmp[7].Split(' ')[0] + " " + firstCodeTmp[7].Split(' ')[1] + item.data4 + " " + firstCodeTmp[7].Split(' ')[2] + " " + firstCodeTmp[7].Split(' ')[3] + item.data5 + " " + firstCodeTmp[7].Split(' ')[4] + item.data6 + " (φ" + codeModel.diameter + ")"}\r\n";
+                    string code1_8 = firstCodeTmp[7].Split(' ')[0] + " " + firstCodeTmp[7].Split(' ')[1] + item.data4 + " " + firstCodeTmp[7].Split(' ')[2] + " " + firstCodeTmp[7].Split(' ')[3] + item.data5 + " " + firstCodeTmp[7].Split(' ')[4] + item.data6 + " (φ" + codeModel.diameter + ")\r\n";
                     Ncode += 1;
 
                     var code1_9 = "";
@@ -181,7 +180,7 @@ namespace G_codeTool
         {
             string GcodeText = "";
 
-            string[] SecGcodeTmp = secCOde;
+            string[] SecGcodeTmp = secCode;
 
             int Ncode = 0;
             foreach (CodeModel codeModel in secListModels)
@@ -242,16 +241,16 @@ namespace G_codeTool
 
                     for (int i = 0; i < dataCircleStructs.Count; i++)
                     {
-                        var clf = dataCircleStructs[i];
-                        double xpos = clf.fXPos;
+                        var circle = dataCircleStructs[i];
+                        double xpos = circle.fXPos;
 
                         // "-" alone is excluded because a lone sign would fail double.Parse.
                         if (item.data7 != "" && item.data7 != "-")
                         {
-                            xpos = clf.fXPos + double.Parse(item.data7) / 2;
+                            xpos = circle.fXPos + double.Parse(item.data7) / 2;
                         }
 
-                        double diameter1 = clf.diameter;
+                        double diameter1 = circle.diameter;
                         var times = 1;
                         // Pass count is the ceiling of times/data5 taken on magnitudes. For
                         // example, times 10 with data5 3 gives a=3, b=1, so 4 passes; times 9 with
@@ -277,20 +276,20 @@ namespace G_codeTool
                         // A times value of 0 gives zero passes, and the circle then emits nothing.
                         for (int j = 0; j < times; j++)
                         {
-                            diameter1 = clf.diameter;
+                            diameter1 = circle.diameter;
                             if (item.data7 != "" && item.data7 != "-")
                             {
                                 // Each pass restarts from the circle centre and shifts X right by
                                 // half the step Idata, plus the whole data7. Both xpos and
                                 // diameter1 are reset here, so passes do not accumulate.
-                                xpos = clf.fXPos + item.Idata / 2 + double.Parse(item.data7);
+                                xpos = circle.fXPos + item.Idata / 2 + double.Parse(item.data7);
                             }
                             else
                             {
-                                xpos = clf.fXPos + item.Idata / 2;
+                                xpos = circle.fXPos + item.Idata / 2;
                             }
 
-                            code1_9 += SecGcodeTmp[9].Split(' ')[0] + " " + SecGcodeTmp[9].Split(' ')[1] + " " + SecGcodeTmp[9].Split(' ')[2] + xpos.ToString() + " " + SecGcodeTmp[9].Split(' ')[3] + clf.fYPos.ToString() + "\r\n";
+                            code1_9 += SecGcodeTmp[9].Split(' ')[0] + " " + SecGcodeTmp[9].Split(' ')[1] + " " + SecGcodeTmp[9].Split(' ')[2] + xpos.ToString() + " " + SecGcodeTmp[9].Split(' ')[3] + circle.fYPos.ToString() + "\r\n";
                             Ncode += 1;
 
                             // The depth is written as "-" + data5, so data5 must be entered
@@ -376,7 +375,7 @@ namespace G_codeTool
         {
             string GcodeText = "";
 
-            string[] thirdCodeTmp = thirdCOde;
+            string[] thirdCodeTmp = thirdCode;
 
             int Ncode = 0;
             foreach (CodeModel codeModel in thirdListModels)
@@ -423,17 +422,17 @@ namespace G_codeTool
 
                     for (int i = 0; i < dataCircleStructs.Count; i++)
                     {
-                        var clf = dataCircleStructs[i];
-                        double xpos = clf.fXPos;
+                        var circle = dataCircleStructs[i];
+                        double xpos = circle.fXPos;
                         // Unlike the second template, this one shifts X left by Idata/2 when data7
                         // is empty, but right by Idata/2 + data7 when it is set.
                         if (item.data7 != "" && item.data7 != "-")
                         {
-                            xpos = clf.fXPos + item.Idata / 2 + double.Parse(item.data7);
+                            xpos = circle.fXPos + item.Idata / 2 + double.Parse(item.data7);
                         }
                         else
                         {
-                            xpos = clf.fXPos - item.Idata / 2;
+                            xpos = circle.fXPos - item.Idata / 2;
                         }
                         int times = 1;
                         try
@@ -456,7 +455,7 @@ namespace G_codeTool
 
                         for (int j = 0; j < times; j++)
                         {
-                            code1_9 += thirdCodeTmp[9].Split(' ')[0] + " " + thirdCodeTmp[9].Split(' ')[1] + " " + thirdCodeTmp[9].Split(' ')[2] + xpos.ToString() + " " + thirdCodeTmp[9].Split(' ')[3] + clf.fYPos.ToString() + "\r\n";
+                            code1_9 += thirdCodeTmp[9].Split(' ')[0] + " " + thirdCodeTmp[9].Split(' ')[1] + " " + thirdCodeTmp[9].Split(' ')[2] + xpos.ToString() + " " + thirdCodeTmp[9].Split(' ')[3] + circle.fYPos.ToString() + "\r\n";
                             Ncode += 1;
 
                             code1_9 += thirdCodeTmp[10].Split(' ')[0] + " " + thirdCodeTmp[10].Split(' ')[1] + " " + thirdCodeTmp[10].Split(' ')[2] + ("-" + item.data5) + " " + thirdCodeTmp[10].Split(' ')[3] + diameter + "\r\n";
@@ -507,7 +506,7 @@ namespace G_codeTool
         {
             string GcodeText = "";
 
-            string[] codeTmp = polylineCOde;
+            string[] codeTmp = polylineCode;
 
             int Ncode = 0;
             foreach (CodeModel codeModel in polylineModels)
@@ -592,7 +591,7 @@ namespace G_codeTool
                         List<PolylineModel> polylines = GlobalVariable.polylineList.GroupBy(x => x.handle).Select(o => o.First()).ToList();
                         for (int i = 0; i < polylines.Count; i++)
                         {
-                            var list = GlobalVariable.polylineList.FindAll(o => o.handle == polylines[i].handle).ToList();
+                            var list = GlobalVariable.polylineList.FindAll(o => o.handle == polylines[i].handle);
                             // Template line 9 needs two tokens. Zdata is glued onto the second as
                             // the per-polyline header.
                             code1_9 += $"{codeTmp[9].Split(' ')[0]} {codeTmp[9].Split(' ')[1]}{item.Zdata}\r\n";
@@ -738,7 +737,7 @@ namespace G_codeTool
         {
             string GcodeText = "";
 
-            string[] codeTmp = polylineCOde2;
+            string[] codeTmp = polylineCode2;
 
             int Ncode = 0;
             foreach (CodeModel codeModel in polylineModels2)
@@ -810,7 +809,7 @@ namespace G_codeTool
                     List<PolylineModel> polylines = GlobalVariable.polylineList.GroupBy(x => x.handle).Select(o => o.First()).ToList();
                     for (int i = 0; i < polylines.Count; i++)
                     {
-                        var list = GlobalVariable.polylineList.FindAll(o => o.handle == polylines[i].handle).ToList();
+                        var list = GlobalVariable.polylineList.FindAll(o => o.handle == polylines[i].handle);
                         // Each polyline is written times times in full, each pass preceded by
                         // template line 9 unchanged. Points are written in their stored order plus
                         // the pzData offset.
@@ -843,7 +842,7 @@ namespace G_codeTool
         {
             string GcodeText = "";
 
-            string[] codeTmp = polylineCOde2;
+            string[] codeTmp = polylineCode2;
 
             int Ncode = 0;
             foreach (CodeModel codeModel in polylineModels2)
@@ -1013,7 +1012,7 @@ namespace G_codeTool
         {
             string GcodeText = "";
 
-            string[] codeTmp = specialPicCOde;
+            string[] codeTmp = specialPicCode;
 
             int Ncode = 0;
             foreach (CodeModel codeModel in specialPicsModel)
