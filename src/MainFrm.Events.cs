@@ -45,32 +45,32 @@ namespace G_codeTool
 
                 // Every model in polylineModels2 gets the same value, not just the one for
                 // currentDiameter.
-                foreach (var a in gcodeGenerate.polylineModels2)
+                foreach (CodeModel code in gcodeGenerate.polylineModels2)
                 {
-                    var b = a.inputDatas.Find(o => o.Dflag == panel10.Tag.ToString());
+                    InputDatas inputData = code.inputDatas.Find(o => o.Dflag == panel10.Tag.ToString());
                     switch (txt.Tag.ToString())
                     {
                         case "D1":
                             // D1 is copied even when empty, so clearing it blanks the field.
                             // D2-D4, D6, D8 and D9 keep their old value when their box is emptied.
-                            b.data1 = txt.Text;
+                            inputData.data1 = txt.Text;
                             break;
                         case "D2":
                             if (txt.Text != "")
                             {
-                                b.data2 = txt.Text;
+                                inputData.data2 = txt.Text;
                             }
                             break;
                         case "D3":
                             if (txt.Text != "")
                             {
-                                b.data3 = txt.Text;
+                                inputData.data3 = txt.Text;
                             }
                             break;
                         case "D4":
                             if (txt.Text != "")
                             {
-                                b.data4 = txt.Text;
+                                inputData.data4 = txt.Text;
                             }
                             break;
                         case "D5":
@@ -78,13 +78,13 @@ namespace G_codeTool
                             // without double.Parse throwing on the partial text.
                             if (txt.Text != "" && txt.Text != "-")
                             {
-                                b.Zdata = double.Parse(txt.Text);
+                                inputData.Zdata = double.Parse(txt.Text);
                             }
                             break;
                         case "D6":
                             if (txt.Text != "")
                             {
-                                b.data6 = txt.Text;
+                                inputData.data6 = txt.Text;
                             }
                             break;
                         case "D7":
@@ -92,26 +92,26 @@ namespace G_codeTool
                             // as a number, rather than keeping the old value.
                             if (txt.Text != "" && txt.Text != "-")
                             {
-                                b.data7 = txt.Text;
-                                b.pzData = double.Parse(txt.Text);
+                                inputData.data7 = txt.Text;
+                                inputData.pzData = double.Parse(txt.Text);
                             }
                             else
                             {
                                 //有选项赋值为0
-                                b.data7 = "0";
-                                b.pzData = 0;
+                                inputData.data7 = "0";
+                                inputData.pzData = 0;
                             }
                             break;
                         case "D8":
                             if (int.TryParse(txt.Text, out int times))
                             {
-                                b.times = times;
+                                inputData.times = times;
                             }
                             break;
                         case "D9":
                             if (txt.Text != "" && txt.Text != "-")
                             {
-                                b.Idata = double.Parse(txt.Text);
+                                inputData.Idata = double.Parse(txt.Text);
                             }
                             break;
                     }
@@ -148,42 +148,42 @@ namespace G_codeTool
                     return;
                 }
 
-                foreach (var a in gcodeGenerate.specialPicsModel)
+                foreach (CodeModel code in gcodeGenerate.specialPicsModel)
                 {
-                    var b = a.inputDatas.Find(o => o.Dflag == panel11.Tag.ToString());
+                    InputDatas inputData = code.inputDatas.Find(o => o.Dflag == panel11.Tag.ToString());
                     switch (txt.Tag.ToString())
                     {
                         case "D1":
-                            b.data1 = txt.Text;
+                            inputData.data1 = txt.Text;
                             break;
                         case "D2":
                             if (txt.Text != "")
                             {
-                                b.data2 = txt.Text;
+                                inputData.data2 = txt.Text;
                             }
                             break;
                         case "D3":
                             if (txt.Text != "")
                             {
-                                b.data3 = txt.Text;
+                                inputData.data3 = txt.Text;
                             }
                             break;
                         case "D4":
                             if (txt.Text != "")
                             {
-                                b.data4 = txt.Text;
+                                inputData.data4 = txt.Text;
                             }
                             break;
                         case "D5":
                             if (txt.Text != "" && txt.Text != "-")
                             {
-                                b.Zdata = double.Parse(txt.Text);
+                                inputData.Zdata = double.Parse(txt.Text);
                             }
                             break;
                         case "D6":
                             if (txt.Text != "")
                             {
-                                b.data6 = txt.Text;
+                                inputData.data6 = txt.Text;
                             }
                             break;
                         case "D7":
@@ -191,24 +191,24 @@ namespace G_codeTool
                             // left untouched.
                             if (txt.Text != "" && txt.Text != "-")
                             {
-                                b.pzData = double.Parse(txt.Text);
+                                inputData.pzData = double.Parse(txt.Text);
                             }
                             else
                             {
                                 //有选项赋值为0
-                                b.pzData = 0;
+                                inputData.pzData = 0;
                             }
                             break;
                         case "D8":
                             if (int.TryParse(txt.Text, out int times))
                             {
-                                b.times = times;
+                                inputData.times = times;
                             }
                             break;
                         case "D9":
                             if (txt.Text != "" && txt.Text != "-")
                             {
-                                b.Idata = double.Parse(txt.Text);
+                                inputData.Idata = double.Parse(txt.Text);
                             }
                             break;
                     }
@@ -339,13 +339,13 @@ namespace G_codeTool
         /// </summary>
         private void InitializationGcode()
         {
-            firstCOde1 = System.IO.File.ReadAllLines(filePath_1);
-            firstCOde2 = System.IO.File.ReadAllLines(filePath_2);
-            firstCOde3 = System.IO.File.ReadAllLines(filePath_3);
-            firstCOde4 = System.IO.File.ReadAllLines(filePath_4);
-            firstCOde5 = System.IO.File.ReadAllLines(filePath_5);
-            secCOde = System.IO.File.ReadAllLines(secFilePath);
-            thirdCOde = System.IO.File.ReadAllLines(thirdFilePath);
+            firstCode1 = System.IO.File.ReadAllLines(filePath_1);
+            firstCode2 = System.IO.File.ReadAllLines(filePath_2);
+            firstCode3 = System.IO.File.ReadAllLines(filePath_3);
+            firstCode4 = System.IO.File.ReadAllLines(filePath_4);
+            firstCode5 = System.IO.File.ReadAllLines(filePath_5);
+            secCode = System.IO.File.ReadAllLines(secFilePath);
+            thirdCode = System.IO.File.ReadAllLines(thirdFilePath);
         }
 
         private void btnSaveTxt_Click(object sender, EventArgs e)
@@ -505,118 +505,116 @@ namespace G_codeTool
                 case "第一种圆":
                     // Find returns the first model with this diameter, so diameters are expected
                     // to be unique in listModels.
-                    var inputDatas_1 = listModels.Find(o => o.diameter == diameter).inputDatas;
+                    var inputDatas = listModels.Find(o => o.diameter == diameter).inputDatas;
                     // 查找对应的inputDatas
-                    var inputDataIndex = inputDatas_1.FindIndex(j => j.DflagName == Number);
+                    var inputDataIndex = inputDatas.FindIndex(j => j.DflagName == Number);
                     if (upOrdown == "up")
                     {
-                        var data1 = inputDatas_1[inputDataIndex];
-                        var data2 = inputDatas_1[inputDataIndex - 1];
-                        inputDatas_1[inputDataIndex] = data2;
-                        inputDatas_1[inputDataIndex - 1] = data1;
+                        var data1 = inputDatas[inputDataIndex];
+                        var data2 = inputDatas[inputDataIndex - 1];
+                        inputDatas[inputDataIndex] = data2;
+                        inputDatas[inputDataIndex - 1] = data1;
                     }
                     else
                     {
-                        var data1 = inputDatas_1[inputDataIndex + 1];
-                        var data2 = inputDatas_1[inputDataIndex];
-                        inputDatas_1[inputDataIndex + 1] = data2;
-                        inputDatas_1[inputDataIndex] = data1;
+                        var data1 = inputDatas[inputDataIndex + 1];
+                        var data2 = inputDatas[inputDataIndex];
+                        inputDatas[inputDataIndex + 1] = data2;
+                        inputDatas[inputDataIndex] = data1;
                     }
 
                     break;
                 case "第二种圆":
                     // FindIndex returns -1 when no model has this diameter, and the indexing below
                     // then throws.
-                    var inputDatas_2 = secListModels.FindIndex(o => o.diameter == diameter);
+                    var secIndex = secListModels.FindIndex(o => o.diameter == diameter);
                     if (upOrdown == "up")
                     {
-                        var data1 = secListModels[inputDatas_2];
-                        var data2 = secListModels[inputDatas_2 - 1];
-                        secListModels[inputDatas_2] = data2;
-                        secListModels[inputDatas_2 - 1] = data1;
+                        var data1 = secListModels[secIndex];
+                        var data2 = secListModels[secIndex - 1];
+                        secListModels[secIndex] = data2;
+                        secListModels[secIndex - 1] = data1;
                     }
                     else
                     {
-                        var data1 = secListModels[inputDatas_2];
-                        var data2 = secListModels[inputDatas_2 + 1];
-                        secListModels[inputDatas_2 + 1] = data1;
-                        secListModels[inputDatas_2] = data2;
+                        var data1 = secListModels[secIndex];
+                        var data2 = secListModels[secIndex + 1];
+                        secListModels[secIndex + 1] = data1;
+                        secListModels[secIndex] = data2;
                     }
 
                     break;
                 case "第三种圆":
-                    var inputDatas_3 = thirdListModels.FindIndex(o => o.diameter == diameter);
+                    var thirdIndex = thirdListModels.FindIndex(o => o.diameter == diameter);
                     if (upOrdown == "up")
                     {
-                        var data1 = thirdListModels[inputDatas_3];
-                        var data2 = thirdListModels[inputDatas_3 - 1];
-                        thirdListModels[inputDatas_3] = data2;
-                        thirdListModels[inputDatas_3 - 1] = data1;
+                        var data1 = thirdListModels[thirdIndex];
+                        var data2 = thirdListModels[thirdIndex - 1];
+                        thirdListModels[thirdIndex] = data2;
+                        thirdListModels[thirdIndex - 1] = data1;
                     }
                     else
                     {
-                        var data1 = thirdListModels[inputDatas_3];
-                        var data2 = thirdListModels[inputDatas_3 + 1];
-                        thirdListModels[inputDatas_3 + 1] = data1;
-                        thirdListModels[inputDatas_3] = data2;
+                        var data1 = thirdListModels[thirdIndex];
+                        var data2 = thirdListModels[thirdIndex + 1];
+                        thirdListModels[thirdIndex + 1] = data1;
+                        thirdListModels[thirdIndex] = data2;
                     }
 
                     break;
                 case "多段线":
-                    var inputDatas_4 = gcodeGenerate.polylineModels.FindIndex(o => o.diameter == diameter);
+                    var polylineIndex = gcodeGenerate.polylineModels.FindIndex(o => o.diameter == diameter);
                     if (upOrdown == "up")
                     {
-                        var data1 = gcodeGenerate.polylineModels[inputDatas_4];
-                        var data2 = gcodeGenerate.polylineModels[inputDatas_4 - 1];
-                        gcodeGenerate.polylineModels[inputDatas_4] = data2;
-                        gcodeGenerate.polylineModels[inputDatas_4 - 1] = data1;
+                        var data1 = gcodeGenerate.polylineModels[polylineIndex];
+                        var data2 = gcodeGenerate.polylineModels[polylineIndex - 1];
+                        gcodeGenerate.polylineModels[polylineIndex] = data2;
+                        gcodeGenerate.polylineModels[polylineIndex - 1] = data1;
                     }
                     else
                     {
-                        var data1 = gcodeGenerate.polylineModels[inputDatas_4];
-                        var data2 = gcodeGenerate.polylineModels[inputDatas_4 + 1];
-                        gcodeGenerate.polylineModels[inputDatas_4 + 1] = data1;
-                        gcodeGenerate.polylineModels[inputDatas_4] = data2;
+                        var data1 = gcodeGenerate.polylineModels[polylineIndex];
+                        var data2 = gcodeGenerate.polylineModels[polylineIndex + 1];
+                        gcodeGenerate.polylineModels[polylineIndex + 1] = data1;
+                        gcodeGenerate.polylineModels[polylineIndex] = data2;
                     }
 
                     break;
                 case "多段线2":
-                    var gcodeModel = gcodeGenerate.polylineModels2.FindIndex(o => o.diameter == diameter);
-                    var inputDatas_5 = gcodeGenerate.polylineModels2;
+                    var polyline2Index = gcodeGenerate.polylineModels2.FindIndex(o => o.diameter == diameter);
                     if (upOrdown == "up")
                     {
 
-                        var data1 = inputDatas_5[gcodeModel];
-                        var data2 = inputDatas_5[gcodeModel - 1];
-                        inputDatas_5[gcodeModel] = data2;
-                        inputDatas_5[gcodeModel - 1] = data1;
+                        var data1 = gcodeGenerate.polylineModels2[polyline2Index];
+                        var data2 = gcodeGenerate.polylineModels2[polyline2Index - 1];
+                        gcodeGenerate.polylineModels2[polyline2Index] = data2;
+                        gcodeGenerate.polylineModels2[polyline2Index - 1] = data1;
                     }
                     else
                     {
-                        var data1 = inputDatas_5[gcodeModel];
-                        var data2 = inputDatas_5[gcodeModel + 1];
-                        inputDatas_5[gcodeModel + 1] = data1;
-                        inputDatas_5[gcodeModel] = data2;
+                        var data1 = gcodeGenerate.polylineModels2[polyline2Index];
+                        var data2 = gcodeGenerate.polylineModels2[polyline2Index + 1];
+                        gcodeGenerate.polylineModels2[polyline2Index + 1] = data1;
+                        gcodeGenerate.polylineModels2[polyline2Index] = data2;
                     }
 
                     break;
                 case "特殊图形":
-                    var inputDatas_6 = gcodeGenerate.specialPicsModel.FindIndex(o => o.diameter == diameter);
-                    var inputDatas_7 = gcodeGenerate.specialPicsModel;
+                    var specialPicIndex = gcodeGenerate.specialPicsModel.FindIndex(o => o.diameter == diameter);
                     if (upOrdown == "up")
                     {
 
-                        var data1 = inputDatas_7[inputDatas_6];
-                        var data2 = inputDatas_7[inputDatas_6 - 1];
-                        inputDatas_7[inputDatas_6] = data2;
-                        inputDatas_7[inputDatas_6 - 1] = data1;
+                        var data1 = gcodeGenerate.specialPicsModel[specialPicIndex];
+                        var data2 = gcodeGenerate.specialPicsModel[specialPicIndex - 1];
+                        gcodeGenerate.specialPicsModel[specialPicIndex] = data2;
+                        gcodeGenerate.specialPicsModel[specialPicIndex - 1] = data1;
                     }
                     else
                     {
-                        var data1 = inputDatas_7[inputDatas_6];
-                        var data2 = inputDatas_7[inputDatas_6 + 1];
-                        inputDatas_7[inputDatas_6 + 1] = data1;
-                        inputDatas_7[inputDatas_6] = data2;
+                        var data1 = gcodeGenerate.specialPicsModel[specialPicIndex];
+                        var data2 = gcodeGenerate.specialPicsModel[specialPicIndex + 1];
+                        gcodeGenerate.specialPicsModel[specialPicIndex + 1] = data1;
+                        gcodeGenerate.specialPicsModel[specialPicIndex] = data2;
                     }
 
                     break;
@@ -778,80 +776,80 @@ namespace G_codeTool
 
                 //根据筛选的圆大小得出插入的数据
 
-                foreach (var a in secListModels)
+                foreach (CodeModel code in secListModels)
                 {
                     // With "all" on, currentDiameter is set to each model's diameter in turn, so
                     // every model passes the filter. After the loop it holds the last model's
                     // diameter.
                     if (chkSecAll.Checked)
                     {
-                        currentDiameter = a.diameter;
+                        currentDiameter = code.diameter;
                     }
-                    if (a.diameter != currentDiameter)
+                    if (code.diameter != currentDiameter)
                     {
                         continue;
                     }
                     // inputDatas is matched by panel9.Tag, the panel's operation flag, not by the
                     // box.
-                    var b = a.inputDatas.Find(o => o.Dflag == panel9.Tag.ToString());
+                    InputDatas inputData = code.inputDatas.Find(o => o.Dflag == panel9.Tag.ToString());
                     switch (txt.Tag.ToString())
                     {
                         case "D1":
-                            b.data1 = txt.Text;
+                            inputData.data1 = txt.Text;
                             break;
                         case "D2":
                             if (txt.Text != "")
                             {
-                                b.data2 = txt.Text;
+                                inputData.data2 = txt.Text;
                             }
                             break;
                         case "D3":
                             if (txt.Text != "")
                             {
-                                b.data3 = txt.Text;
+                                inputData.data3 = txt.Text;
                             }
                             break;
                         case "D4":
                             if (txt.Text != "")
                             {
-                                b.data4 = txt.Text;
+                                inputData.data4 = txt.Text;
                             }
                             break;
                         case "D5":
                             if (txt.Text != "")
                             {
-                                b.data5 = txt.Text;
+                                inputData.data5 = txt.Text;
                             }
                             break;
                         case "D6":
                             if (txt.Text != "")
                             {
-                                b.data6 = txt.Text;
+                                inputData.data6 = txt.Text;
                             }
                             break;
                         case "D7":
                             if (txt.Text != "" && txt.Text != "-")
                             {
-                                b.data7 = txt.Text;
-                                b.pzData = double.Parse(txt.Text);
+                                inputData.data7 = txt.Text;
+                                inputData.pzData = double.Parse(txt.Text);
                             }
                             else
                             {
                                 //有选项赋值为0
-                                b.data7 = "0";
-                                b.pzData = 0;
+                                inputData.data7 = "0";
+                                inputData.pzData = 0;
                             }
                             break;
                         case "D8":
                             if (int.TryParse(txt.Text, out int times))
                             {
-                                b.times = times;
+                                inputData.times = times;
                             }
                             break;
                         case "D9":
                             if (txt.Text != "" && txt.Text != "-")
                             {
-                                b.Idata = double.Parse(txt.Text);
+                                inputData.Idata = double.Parse(txt.Text);
                             }
                             break;
                     }
@@ -902,19 +900,19 @@ namespace G_codeTool
                     switch (item1.Dflag)
                     {
                         case "1":
-                            selectedCode = firstCOde1;
+                            selectedCode = firstCode1;
                             break;
                         case "2":
-                            selectedCode = firstCOde2;
+                            selectedCode = firstCode2;
                             break;
                         case "3":
-                            selectedCode = firstCOde3;
+                            selectedCode = firstCode3;
                             break;
                         case "4":
-                            selectedCode = firstCOde4;
+                            selectedCode = firstCode4;
                             break;
                         case "5":
-                            selectedCode = firstCOde5;
+                            selectedCode = firstCode5;
                             break;
                     }
                     #region 模具代码重组
@@ -923,35 +921,34 @@ namespace G_codeTool
                     // other increments only advance the count.
                     string firstRow = "N" + NNNumber.ToString("D2") + "\r\n";
                     NNNumber++;
-                    string secondRows_1 = "";
                     // Template line 0 needs at least three space-separated tokens. data1 is glued
                     // directly onto token 1 with no space, and token 2 follows. A template line
                     // with fewer tokens throws IndexOutOfRangeException.
-                    secondRows_1 = secondRows_1 = selectedCode[0].Split(' ')[0] + " " + selectedCode[0].Split(' ')[1] + (item1.data1 + " " + selectedCode[0].Split(' ')[2] + "\r\n");
+                    string secondRows_1 = selectedCode[0].Split(' ')[0] + " " + selectedCode[0].Split(' ')[1] + item1.data1 + " " + selectedCode[0].Split(' ')[2] + "\r\n";
                     NNNumber++;
-                    string secondRows_3 = selectedCode[1].Split(' ')[0] + " " + selectedCode[1].Split(' ')[1] + " " + selectedCode[1].Split(' ')[2] + (item1.data2 + "\r\n");
+                    string secondRows_3 = selectedCode[1].Split(' ')[0] + " " + selectedCode[1].Split(' ')[1] + " " + selectedCode[1].Split(' ')[2] + item1.data2 + "\r\n";
                     NNNumber++;
                     string secondRows_4 = selectedCode[2] + "\r\n";
                     NNNumber++;
-                    string secondRows_5 = selectedCode[3].Split(' ')[0] + " " + selectedCode[3].Split(' ')[1] + " " + selectedCode[3].Split(' ')[2] + (item1.data3 + "\r\n");
+                    string secondRows_5 = selectedCode[3].Split(' ')[0] + " " + selectedCode[3].Split(' ')[1] + " " + selectedCode[3].Split(' ')[2] + item1.data3 + "\r\n";
                     NNNumber++;
                     string secondRows_6 = selectedCode[4] + "\r\n";
                     NNNumber++;
                     // The first circle's position goes on template line 5. Every other circle is
                     // added below as a bare "X.. Y.." line.
-                    string secondRows_7 = selectedCode[5] + " X" + circlesData[0].fXPos.ToString() + (" Y" + circlesData[0].fYPos.ToString() + "\r\n");
+                    string secondRows_7 = selectedCode[5] + " X" + circlesData[0].fXPos.ToString() + " Y" + circlesData[0].fYPos.ToString() + "\r\n";
                     NNNumber++;
                     string secondRows_8 = selectedCode[6] + "\r\n";
                     NNNumber++;
                     // Template line 7 needs five tokens. data4, data5 and data6 are glued onto
                     // tokens 1, 3 and 4, and the diameter is added as a comment.
-                    string secondRows_9 = selectedCode[7].Split(' ')[0] + " " + selectedCode[7].Split(' ')[1] + (item1.data4 + " " + selectedCode[7].Split(' ')[2] + " " + selectedCode[7].Split(' ')[3] + item1.data5 + " " + selectedCode[7].Split(' ')[4] + item1.data6) + " (φ" + item.diameter + ")" + "\r\n";
+                    string secondRows_9 = selectedCode[7].Split(' ')[0] + " " + selectedCode[7].Split(' ')[1] + item1.data4 + " " + selectedCode[7].Split(' ')[2] + " " + selectedCode[7].Split(' ')[3] + item1.data5 + " " + selectedCode[7].Split(' ')[4] + item1.data6 + " (φ" + item.diameter + ")\r\n";
                     NNNumber++;
                     string secondRows_11 = "";
                     // Starts at 1 because circle 0 was already written on the positioning line.
                     for (int j = 1; j < circlesData.Count; j++)
                     {
-                        secondRows_11 = secondRows_11 + "X" + circlesData[j].fXPos.ToString() + (" Y" + circlesData[j].fYPos.ToString() + "\r\n");
+                        secondRows_11 = secondRows_11 + "X" + circlesData[j].fXPos.ToString() + " Y" + circlesData[j].fYPos.ToString() + "\r\n";
                         NNNumber++;
                     }
 
@@ -968,7 +965,7 @@ namespace G_codeTool
         private void SecGcodeNewReconfiguration(string diameter)
         {
             string DataValue = "";
-            string[] selectedCode = secCOde;
+            string[] selectedCode = secCode;
             int NNNumber = 0;
             foreach (var item1 in secListModels)
             {
@@ -1024,8 +1021,8 @@ namespace G_codeTool
                             // Number of passes = ceil(times / data5). For example, times 10 and
                             // data5 3 give quotient 3 and remainder 1, so 4 passes. The remainder
                             // stays fractional, so times 1 and data5 0.3 give 4 passes.
-                            int quotient = Math.Abs((int)((double)item2.times / double.Parse(item2.data5)));
-                            double remainder = Math.Abs((double)item2.times % double.Parse(item2.data5));
+                            int quotient = Math.Abs((int)(item2.times / double.Parse(item2.data5)));
+                            double remainder = Math.Abs(item2.times % double.Parse(item2.data5));
                             if (remainder > 0)
                             {
                                 findTimes = quotient + 1;

@@ -12,13 +12,13 @@ namespace G_codeTool
     {
         /// <summary>
         /// Builds the program text for every third-kind model from the fixed template rows in
-        /// thirdCOde, stores it in GlobalVariable.thirdGcode and refreshes the table. The text is
+        /// thirdCode, stores it in GlobalVariable.thirdGcode and refreshes the table. The text is
         /// rebuilt from scratch on each call.
         /// </summary>
         private void ThirdGcodeNewReconfiguration(string diameter)
         {
             var thirdStr = "";
-            var getStrArr = thirdCOde;
+            var selectedCode = thirdCode;
             var line = 0;
             foreach (var model in thirdListModels)
             {
@@ -40,39 +40,39 @@ namespace G_codeTool
                     line++;
                     // Each template row is split on spaces and its tokens are re-joined. The value
                     // is appended right after the third token with no space, so the row must have
-                    // at least that many tokens. thirdCOde must hold at least twelve rows.
-                    var r1Str = getStrArr[0].Split(' ')[0] + " " + getStrArr[0].Split(' ')[1] + " " +
-                                getStrArr[0].Split(' ')[2] + input.data1 + "\r\n";
+                    // at least that many tokens. thirdCode must hold at least twelve rows.
+                    var r1Str = selectedCode[0].Split(' ')[0] + " " + selectedCode[0].Split(' ')[1] + " " +
+                                selectedCode[0].Split(' ')[2] + input.data1 + "\r\n";
                     line++;
-                    var r2Str = getStrArr[1].Split(' ')[0] + " " + getStrArr[1].Split(' ')[1] + " " +
-                                getStrArr[1].Split(' ')[2] + " " + getStrArr[1].Split(' ')[3] + input.data2 +
+                    var r2Str = selectedCode[1].Split(' ')[0] + " " + selectedCode[1].Split(' ')[1] + " " +
+                                selectedCode[1].Split(' ')[2] + " " + selectedCode[1].Split(' ')[3] + input.data2 +
                                 "\r\n";
                     line++;
-                    var r3Str = getStrArr[2] + "\r\n";
+                    var r3Str = selectedCode[2] + "\r\n";
                     line++;
-                    var r4Str = getStrArr[3].Split(' ')[0] + " " + getStrArr[3].Split(' ')[1] + " " +
-                                getStrArr[3].Split(' ')[2] + input.data3 + "\r\n";
+                    var r4Str = selectedCode[3].Split(' ')[0] + " " + selectedCode[3].Split(' ')[1] + " " +
+                                selectedCode[3].Split(' ')[2] + input.data3 + "\r\n";
                     line++;
-                    var r5Str = getStrArr[4].Split(' ')[0] + " " + getStrArr[4].Split(' ')[1] + " " +
-                                getStrArr[4].Split(' ')[2] + input.data4 + "\r\n";
+                    var r5Str = selectedCode[4].Split(' ')[0] + " " + selectedCode[4].Split(' ')[1] + " " +
+                                selectedCode[4].Split(' ')[2] + input.data4 + "\r\n";
                     line++;
-                    var r6Str = getStrArr[5] + "\r\n";
+                    var r6Str = selectedCode[5] + "\r\n";
                     line++;
                     // Only X is shifted by pzData; Y is written as read from the drawing.
-                    var js = listDatas[0].fXPos + input.pzData;
-                    var r7Str = getStrArr[6].Split(' ')[0] + " " + getStrArr[6].Split(' ')[1] + " " +
-                                getStrArr[6].Split(' ')[2] + js + " " + getStrArr[6].Split(' ')[3] +
-                                listDatas[0].fYPos + " (第一个圆心坐标)\r" + "\n";
+                    var xPos = listDatas[0].fXPos + input.pzData;
+                    var r7Str = selectedCode[6].Split(' ')[0] + " " + selectedCode[6].Split(' ')[1] + " " +
+                                selectedCode[6].Split(' ')[2] + xPos + " " + selectedCode[6].Split(' ')[3] +
+                                listDatas[0].fYPos + " (第一个圆心坐标)\r\n";
                     line++;
-                    var r8Str = getStrArr[7] + "\r\n";
+                    var r8Str = selectedCode[7] + "\r\n";
                     line++;
-                    var r9Str = getStrArr[8] + "\r\n";
+                    var r9Str = selectedCode[8] + "\r\n";
                     line++;
 
                     var r0Str = "";
                     foreach (var data in listDatas)
                     {
-                        var kj = data.fXPos + input.pzData;
+                        var xPos2 = data.fXPos + input.pzData;
                         var num = 1;
                         try
                         {
@@ -91,21 +91,21 @@ namespace G_codeTool
 
                         for (var i = 0; i < num; i++)
                         {
-                            r0Str += getStrArr[9].Split(' ')[0] + " " + getStrArr[9].Split(' ')[1] + " " +
-                                     getStrArr[9].Split(' ')[2] + kj + " " + getStrArr[9].Split(' ')[3] +
-                                     data.fYPos + "\r" + "\n";
+                            r0Str += selectedCode[9].Split(' ')[0] + " " + selectedCode[9].Split(' ')[1] + " " +
+                                     selectedCode[9].Split(' ')[2] + xPos2 + " " + selectedCode[9].Split(' ')[3] +
+                                     data.fYPos + "\r\n";
                             line++;
                             // The depth is written as data5 with a leading minus sign.
-                            r0Str += getStrArr[10].Split(' ')[0] + " " + getStrArr[10].Split(' ')[1] + " " +
-                                     getStrArr[10].Split(' ')[2] + "-" + input.data5 + " " + getStrArr[10].Split(' ')[3] +
-                                     diameter + "\r" + "\n";
+                            r0Str += selectedCode[10].Split(' ')[0] + " " + selectedCode[10].Split(' ')[1] + " " +
+                                     selectedCode[10].Split(' ')[2] + "-" + input.data5 + " " + selectedCode[10].Split(' ')[3] +
+                                     diameter + "\r\n";
                             line++;
 
                             // This value is the circle's diameter plus fRPos, written with a
                             // leading minus sign.
-                            r0Str += getStrArr[11].Split(' ')[0] + " " + getStrArr[11].Split(' ')[1] + " " +
-                                     getStrArr[11].Split(' ')[2] + "-" + (data.diameter + data.fRPos) + " " +
-                                     getStrArr[11].Split(' ')[3] + input.data6 + "\r" + "\n";
+                            r0Str += selectedCode[11].Split(' ')[0] + " " + selectedCode[11].Split(' ')[1] + " " +
+                                     selectedCode[11].Split(' ')[2] + "-" + (data.diameter + data.fRPos) + " " +
+                                     selectedCode[11].Split(' ')[3] + input.data6 + "\r\n";
                             line++;
 
                             var modee = 0;
@@ -178,7 +178,7 @@ namespace G_codeTool
                 model.type = "第一种圆";
                 // Circles are matched by diameter.ToString(), so the caller must pass the diameter
                 // in that same text form.
-                model.dataCircles = stuCircleArray.FindAll(o => o.diameter.ToString() == diameter).ToList();
+                model.dataCircles = stuCircleArray.FindAll(o => o.diameter.ToString() == diameter);
                 listModels.Add(model);
             }
             else
@@ -222,7 +222,7 @@ namespace G_codeTool
                 model.diameter = diameter;
                 model.inputDatas.Add(input);
                 model.type = "第二种圆";
-                model.dataCircles = stuCircleArray.FindAll(o => o.diameter.ToString() == diameter).ToList();
+                model.dataCircles = stuCircleArray.FindAll(o => o.diameter.ToString() == diameter);
                 secListModels.Add(model);
             }
             else
@@ -259,7 +259,7 @@ namespace G_codeTool
                 model.inputDatas.Add(input);
                 model.type = "第三种圆";
                 model.dataCircles =
-                    stuCircleArray.FindAll(o => o.diameter.ToString() == diameter).ToList();
+                    stuCircleArray.FindAll(o => o.diameter.ToString() == diameter);
                 thirdListModels.Add(model);
             }
             else
@@ -283,8 +283,8 @@ namespace G_codeTool
         {
             // These hold the last group code and value read. Circle, arc and polyline entities are
             // read only between a "2 / ENTITIES" pair and "ENDSEC".
-            var CouplePassS = "0";
-            var CouplePassTemp = "0";
+            var code = "0";
+            var value = "0";
             //线的集合
             dxfHelper.stuLineArray.Clear();
             dxfHelper.stuCircleArray.Clear();
@@ -297,12 +297,12 @@ namespace G_codeTool
             var oSR = theSourceFile.OpenText();
             do
             {
-                if (CouplePassS == "2" && CouplePassTemp == "ENTITIES")
+                if (code == "2" && value == "ENTITIES")
                 {
                     xIsRead = true;
                 }
 
-                if (CouplePassTemp == "ENDSEC")
+                if (value == "ENDSEC")
                 {
                     xIsRead = false;
                 }
@@ -311,24 +311,24 @@ namespace G_codeTool
                 {
                     // The entity readers take oSR and read the group pairs that follow the entity
                     // name from the same stream.
-                    if (CouplePassS == "0" && CouplePassTemp == "CIRCLE")
+                    if (code == "0" && value == "CIRCLE")
                     {
                         // 读取圆的属性
                         dxfHelper.CircleModule(oSR);
                     }
-                    else if (CouplePassS == "0" && CouplePassTemp == "ARC")
+                    else if (code == "0" && value == "ARC")
                     {
                         // 读取圆弧属性
                         dxfHelper.ArcModule(oSR);
                     }
-                    else if (CouplePassS == "0" && CouplePassTemp == "POLYLINE")
+                    else if (code == "0" && value == "POLYLINE")
                     {
                         dxfHelper.PolylineModule(oSR);
                     }
                 }
 
-                dxfHelper.GetLineCouple(oSR, out CouplePassS, out CouplePassTemp);
-            } while (CouplePassTemp != "EOF");
+                dxfHelper.GetLineCouple(oSR, out code, out value);
+            } while (value != "EOF");
 
             oSR.DiscardBufferedData();
             theSourceFile = null;

@@ -11,13 +11,13 @@ namespace G_codeTool
 {
     public partial class MainFrm : Form
     {
-        string[] firstCOde1;
-        string[] firstCOde2;
-        string[] firstCOde3;
-        string[] firstCOde4;
-        string[] firstCOde5 = new string[10];
-        string[] secCOde = new string[10];
-        string[] thirdCOde = new string[10];
+        string[] firstCode1;
+        string[] firstCode2;
+        string[] firstCode3;
+        string[] firstCode4;
+        string[] firstCode5 = new string[10];
+        string[] secCode = new string[10];
+        string[] thirdCode = new string[10];
         List<Gdata> listCodes = new List<Gdata>();
         List<Gdata> listSecCodes = new List<Gdata>();
         List<DataCircleStruct> stuCircleArray = new List<DataCircleStruct>();
@@ -26,13 +26,13 @@ namespace G_codeTool
         List<CodeModel> thirdListModels = new List<CodeModel>();
         string currentDiameter = "";
         bool xIsRead = false;
-        static DxfDocument G_DOc_Dxf;
+        static DxfDocument dxfDocument;
 
         DxfHelper dxfHelper = new DxfHelper();
         private string dxfFileName = "";
         private bool isFirst = false;//按鼠标左键
         private FileInfo theSourceFile;
-        private int xStrat, xEnd, yStart, yEnd;
+        private int xStart, xEnd, yStart, yEnd;
         private GcodeGenerate gcodeGenerate = new GcodeGenerate();
         /// <summary>
         /// This is the zoom factor passed to PaintBack. It is kept between 0.1 and 10 by the
@@ -71,7 +71,7 @@ namespace G_codeTool
             m22 = m11 = 1;
             m12 = m21 = 0;
             m13 = m23 = 0;
-            xStrat = xEnd = yStart = yEnd = 0;
+            xStart = xEnd = yStart = yEnd = 0;
         }
 
         private void txtData_TextChanged(object sender, EventArgs e)
@@ -244,7 +244,7 @@ namespace G_codeTool
                 gcodeGenerate.polylineModels2.Clear();
                 gcodeGenerate.specialPicsModel.Clear();
                 DataBindGcode();
-                G_DOc_Dxf = DxfDocument.Load(dxfFileName);
+                dxfDocument = DxfDocument.Load(dxfFileName);
                 // A new drawing starts at scale 1.1 with a 35/30 pixel offset, not the identity
                 // values set in the constructor.
                 this.m_fradio = 1.1f;
@@ -252,22 +252,22 @@ namespace G_codeTool
                 m12 = m21 = 0;
                 m13 = 35;
                 m23 = 30;
-                xStrat = xEnd = yStart = yEnd = 0;
+                xStart = xEnd = yStart = yEnd = 0;
                 DrawDxfPicture();
                 isFirst = false;
-                foreach (Circle cile in G_DOc_Dxf.Circles)
+                foreach (Circle circle in dxfDocument.Circles)
                 {
                     DataCircleStruct dataStruct = new DataCircleStruct();
                     // Hole centres are stored relative to the drawing origin and rounded to two
                     // decimals. The generated code therefore works in origin-based coordinates.
-                    dataStruct.fXPos = Math.Round(cile.Center.X - dxfHelper.XDvalue, 2);
-                    dataStruct.fYPos = Math.Round(cile.Center.Y - dxfHelper.YDvalue, 2);
-                    dataStruct.fZPos = Math.Round(cile.Center.Z, 2);
-                    dataStruct.fRPos = Math.Round(cile.Radius, 2);
+                    dataStruct.fXPos = Math.Round(circle.Center.X - dxfHelper.XDvalue, 2);
+                    dataStruct.fYPos = Math.Round(circle.Center.Y - dxfHelper.YDvalue, 2);
+                    dataStruct.fZPos = Math.Round(circle.Center.Z, 2);
+                    dataStruct.fRPos = Math.Round(circle.Radius, 2);
                     // The diameter is doubled from the already rounded radius. For example, radius
                     // 5.004 rounds to 5.00 and gives 10, so holes that differ only past the second
                     // decimal share one diameter.
-                    dataStruct.diameter = Math.Round(cile.Radius, 2) * 2;
+                    dataStruct.diameter = Math.Round(circle.Radius, 2) * 2;
                     stuCircleArray.Add(dataStruct);
                 }
             }
@@ -329,7 +329,7 @@ namespace G_codeTool
             if (m_fradio <= 0.1) m_fradio = 0.1f;
             // Zoom is still tracked before any drawing is loaded, but painting is skipped until
             // one exists.
-            if (G_DOc_Dxf == null)
+            if (dxfDocument == null)
                 return;
             dxfHelper.PaintBack(pictureBox1, m_fradio, m11, m12, m13, m21, m22, m23);
         }
@@ -352,7 +352,7 @@ namespace G_codeTool
                 // directly, but Y uses start minus end because screen Y grows downward while
                 // drawing Y grows upward. For example, dragging from (100,200) to (130,180) adds
                 // 30 to m13 and 20 to m23.
-                m13 = m13 + (xEnd - xStrat);
+                m13 = m13 + (xEnd - xStart);
                 m23 = m23 + (yStart - yEnd);
                 dxfHelper.PaintBack(pictureBox1, m_fradio, m11, m12, m13, m21, m22, m23);
             }
@@ -360,7 +360,7 @@ namespace G_codeTool
 
         private void pictureBox1_MouseDown(object sender, MouseEventArgs e)
         {
-            xStrat = e.X;
+            xStart = e.X;
             yStart = e.Y;
         }
 
@@ -698,7 +698,6 @@ namespace G_codeTool
 
         private void txt_DDD_TextChanged(object sender, EventArgs e)
         {
-            bool hasChecked = false;
             string strValue = "";
             TextBox textBox = (TextBox)sender;
             // Polyline editing depends on polylines having been read, not circles, so it uses a
