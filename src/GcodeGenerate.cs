@@ -596,9 +596,6 @@ namespace G_codeTool
                             // the per-polyline header.
                             code1_9 += $"{codeTmp[9].Split(' ')[0]} {codeTmp[9].Split(' ')[1]}{item.Zdata}\r\n";
                             Ncode++;
-                            // polylines2 is sorted but unused. The points are emitted in list
-                            // order.
-                            List<PolylineModel> polylines2 = list.OrderByDescending(o => o.pointF.X).ToList();
 
                             int T = 1;
                             double X = 0, Y = 0;
@@ -1089,9 +1086,6 @@ namespace G_codeTool
 
                         codeTmp1 += codeTmp[10].Split(' ')[0] + " " + codeTmp[10].Split(' ')[1] + " " + codeTmp[10].Split(' ')[2] + startX.ToString() + " " + codeTmp[10].Split(' ')[3] + startY.ToString() + "\r\n";
                         Ncode += 1;
-                        // dataArcs is built but unused. The loop walks every arc, including arcs
-                        // that share a Y.
-                        List<DxfHelper.DataArcStruct> dataArcs = dataArcStruc.GroupBy(x => x.fYPos).Select(o => o.First()).ToList();
                         for (int i = 1; i < dataArcStruc.Count; i++)
                         {
                             var model = dataArcStruc[i];

@@ -235,7 +235,6 @@ namespace G_codeTool
                 stuCircleArray.Clear();
                 GlobalVariable.polylineList.Clear();
                 GlobalVariable.dataArcStructs.Clear();
-                GlobalVariable.polylineList.Clear();
                 GlobalVariable.stuPolyLineArray.Clear();
                 listModels.Clear();
                 secListModels.Clear();
